@@ -1,0 +1,12 @@
+using Avalonia.Controls;
+using Avalonia.Markup.Xaml;
+
+namespace Fentelin.Gui.Views.Panels;
+
+public sealed partial class ImageInfo : UserControl
+{
+    /// <summary>
+    /// Loads the paired markup; every field, tab and button binds to DataContext.
+    /// </summary>
+    public ImageInfo() => InitializeComponent();
+}

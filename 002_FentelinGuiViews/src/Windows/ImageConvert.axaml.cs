@@ -1,0 +1,20 @@
+namespace Fentelin.Gui.Views.Windows;
+
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Data;
+using System;
+
+public sealed partial class ImageConvert : Window
+{
+    class TextBlockFactory
+    {
+        public static object BuildRoot(IServiceProvider serviceProvider)
+        {
+            var textBlock = new TextBlock();
+            // Path is resolved on each item's DataContext at runtime, unchecked at compile time.
+            textBlock.Bind(TextBlock.TextProperty, new Binding("Name"));
+            return textBlock;
+        }
+    }
+}
