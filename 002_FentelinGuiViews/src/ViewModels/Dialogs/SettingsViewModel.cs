@@ -1,0 +1,5 @@
+using CommunityToolkit.Mvvm.ComponentModel;
+
+namespace Fentelin.Gui.ViewModels.Dialogs;
+
+public sealed partial class SettingsViewModel : ObservableObject {}

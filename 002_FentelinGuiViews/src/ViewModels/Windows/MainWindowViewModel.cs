@@ -1,0 +1,78 @@
+using System.Collections.ObjectModel;
+using System.IO;
+using System.Threading.Tasks;
+using Avalonia.Controls;
+using CommunityToolkit.Mvvm.ComponentModel;
+using CommunityToolkit.Mvvm.Input;
+using Fentelin.Gui.Core;
+using Fentelin.Gui.ViewModels.Panels;
+using Fentelin.Gui.Views.Panels;
+
+namespace Fentelin.Gui.ViewModels.Windows;
+
+public sealed partial class MainWindowViewModel : ObservableObject
+{
+    readonly Window _view;
+
+    [ObservableProperty]
+    [NotifyPropertyChangedFor(nameof(ContentPanel))]
+    TreeNode? _selectedNode;
+
+    public MainWindowViewModel(Window view) => _view = view;
+
+    public ObservableCollection<TreeNode> TreeRoot { get; } = [];
+
+    /// <summary>The selected node's panel.</summary>
+    public Control? ContentPanel => SelectedNode?.Panel;
+
+    [RelayCommand]
+    async Task Open()
+    {
+        string? path = await FileDialogs.OpenFilePath(_view, "Open image");
+
+        if(path is null) return;
+
+        string? error = OpenImage(path);
+
+        if(error != null) await FileDialogs.ShowMessage(_view, error);
+    }
+
+    /// <summary>Opens an image as a new root of the tree and selects it; returns why it can't, or null.</summary>
+    public string? OpenImage(string path)
+    {
+        IFilter? filter = null;
+
+        foreach(IFilter candidate in PluginRegistry.Filters)
+            if(candidate.Identify(path))
+            {
+                filter = candidate;
+
+                break;
+            }
+
+        if(filter is null) return $"Cannot open {path}.";
+
+        filter.Open(path);
+        IMediaImage? image = PluginRegistry.IdentifyImage(filter);
+
+        if(image is null || !image.Open(filter)) return $"No image format identifies {path}.";
+
+        Statistics.AddFilter(filter.Name);
+        Statistics.AddMediaFormat(image.Name);
+        Statistics.AddMedia(image.Info.MediaType, false);
+
+        var node = new TreeNode(Path.GetFileName(path),
+                                () => new ImageInfo
+                                {
+                                    DataContext = new ImageInfoViewModel(path, filter, image, _view)
+                                });
+
+        TreeRoot.Add(node);
+        SelectedNode = node;
+
+        return null;
+    }
+
+    [RelayCommand]
+    void Exit() => _view.Close();
+}

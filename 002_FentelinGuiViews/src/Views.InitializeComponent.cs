@@ -1,0 +1,31 @@
+using Avalonia.Markup.Xaml;
+
+namespace Fentelin.Gui.Views.Panels
+{
+    public sealed partial class ImageInfo
+    {
+        void InitializeComponent() => AvaloniaXamlLoader.Load(this);
+    }
+}
+
+namespace Fentelin.Gui.Views.Windows
+{
+    public sealed partial class ImageEntropy
+    {
+        void InitializeComponent() => AvaloniaXamlLoader.Load(this);
+    }
+
+    public sealed partial class ImageConvert
+    {
+        /// <summary>Builds the window in code; its DataContext comes from the opener.</summary>
+        public ImageConvert() => PopulateWindow(null!, this);
+    }
+}
+
+namespace Fentelin.Gui.Views.Dialogs
+{
+    public sealed partial class SettingsDialog
+    {
+        void InitializeComponent() => AvaloniaXamlLoader.Load(this);
+    }
+}
