@@ -67,11 +67,37 @@ public sealed partial class MainWindowViewModel : ObservableObject
                                     DataContext = new ImageInfoViewModel(path, filter, image, _view)
                                 });
 
+        // Partitions and filesystems under the image (issue 8).
+
         TreeRoot.Add(node);
         SelectedNode = node;
 
         return null;
     }
+
+    /// <summary>Menu → Scan media (issue 12).</summary>
+    [RelayCommand]
+    Task ScanMedia() => Task.CompletedTask;
+
+    /// <summary>Menu → Settings.</summary>
+    [RelayCommand]
+    Task ShowSettings() => Task.CompletedTask;
+
+    /// <summary>Menu → Licence.</summary>
+    [RelayCommand]
+    Task ShowLicense() => Task.CompletedTask;
+
+    /// <summary>Menu → Encodings.</summary>
+    [RelayCommand]
+    Task ShowEncodings() => Task.CompletedTask;
+
+    /// <summary>Menu → Plug-ins (issue 8).</summary>
+    [RelayCommand]
+    Task ShowPlugins() => Task.CompletedTask;
+
+    /// <summary>Menu → Statistics (issue 13).</summary>
+    [RelayCommand]
+    Task ShowStatistics() => Task.CompletedTask;
 
     [RelayCommand]
     void Exit() => _view.Close();

@@ -1,8 +1,11 @@
+using Avalonia.Controls;
 using CommunityToolkit.Mvvm.ComponentModel;
+using Fentelin.Gui.Core;
 
 namespace Fentelin.Gui.ViewModels.Windows;
 
-public sealed partial class MediaScanViewModel : ObservableObject
+// Placeholder: its issue brings the whole view model.
+public sealed partial class MediaScanViewModel(string devicePath, Window view) : ObservableObject
 {
     /// <summary>Stops the running work.</summary>
     public void Stop() {}
