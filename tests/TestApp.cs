@@ -7,6 +7,9 @@ using Fentelin.Gui;
 
 [assembly: AvaloniaTestApplication(typeof(Fentelin.Tests.TestApp))]
 
+// The tests share the settings, the statistics store and the temporary configuration folder.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Fentelin.Tests;
 
 /// <summary>Starts the program's App headless for the view tests.</summary>

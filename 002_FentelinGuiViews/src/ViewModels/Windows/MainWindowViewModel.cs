@@ -5,7 +5,9 @@ using Avalonia.Controls;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Fentelin.Gui.Core;
+using Fentelin.Gui.ViewModels.Dialogs;
 using Fentelin.Gui.ViewModels.Panels;
+using Fentelin.Gui.Views.Dialogs;
 using Fentelin.Gui.Views.Panels;
 
 namespace Fentelin.Gui.ViewModels.Windows;
@@ -18,7 +20,16 @@ public sealed partial class MainWindowViewModel : ObservableObject
     [NotifyPropertyChangedFor(nameof(ContentPanel))]
     TreeNode? _selectedNode;
 
-    public MainWindowViewModel(Window view) => _view = view;
+    public MainWindowViewModel(Window view)
+    {
+        _view = view;
+
+        // First run, or a consent below the program's level: ask on the GDPR tab.
+        view.Opened += async (_, _) =>
+        {
+            if(Fentelin.Settings.Settings.NeedsConsent) await OpenSettings(true);
+        };
+    }
 
     public ObservableCollection<TreeNode> TreeRoot { get; } = [];
 
@@ -81,15 +92,35 @@ public sealed partial class MainWindowViewModel : ObservableObject
 
     /// <summary>Menu → Settings.</summary>
     [RelayCommand]
-    Task ShowSettings() => Task.CompletedTask;
+    Task ShowSettings() => OpenSettings(false);
+
+    Task OpenSettings(bool gdprChange)
+    {
+        var dialog = new SettingsDialog();
+        dialog.DataContext = new SettingsViewModel(dialog, gdprChange);
+
+        return dialog.ShowDialog(_view);
+    }
 
     /// <summary>Menu → Licence.</summary>
     [RelayCommand]
-    Task ShowLicense() => Task.CompletedTask;
+    Task ShowLicense()
+    {
+        var dialog = new LicenseDialog();
+        dialog.DataContext = new LicenseViewModel(dialog);
+
+        return dialog.ShowDialog(_view);
+    }
 
     /// <summary>Menu → Encodings.</summary>
     [RelayCommand]
-    Task ShowEncodings() => Task.CompletedTask;
+    Task ShowEncodings()
+    {
+        var dialog = new Encodings();
+        dialog.DataContext = new EncodingsViewModel(dialog);
+
+        return dialog.ShowDialog(_view);
+    }
 
     /// <summary>Menu → Plug-ins (issue 8).</summary>
     [RelayCommand]

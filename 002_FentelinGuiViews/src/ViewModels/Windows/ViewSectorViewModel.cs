@@ -1,0 +1,30 @@
+using CommunityToolkit.Mvvm.ComponentModel;
+using Fentelin.Gui.Core;
+
+namespace Fentelin.Gui.ViewModels.Windows;
+
+/// <summary>Shows the chosen sector of the image in hex.</summary>
+public sealed partial class ViewSectorViewModel : ObservableObject
+{
+    readonly IMediaImage _image;
+
+    [ObservableProperty]
+    string _printHexText = "";
+
+    [ObservableProperty]
+    decimal _sectorNumber;
+
+    public ViewSectorViewModel(IMediaImage image)
+    {
+        _image = image;
+        OnSectorNumberChanged(0);
+    }
+
+    public string  Title            => "View sectors";
+    public string  SectorLabel      => "Sector";
+    public decimal MaximumSector    => _image.Info.Sectors - 1;
+    public string  TotalSectorsText => $"of {_image.Info.Sectors}";
+
+    partial void OnSectorNumberChanged(decimal value) =>
+        PrintHexText = HexDump.Print(_image.ReadSector((ulong)value));
+}
