@@ -77,7 +77,16 @@ public sealed partial class MainWindowViewModel : ObservableObject
 
     /// <summary>Menu → Scan media (issue 12).</summary>
     [RelayCommand]
-    Task ScanMedia() => Task.CompletedTask;
+    async Task ScanMedia()
+    {
+        string? path = await FileDialogs.OpenFilePath(_view, "Choose a device (a /dev node or a file)");
+
+        if(path is null) return;
+
+        var window = new Views.Windows.MediaScan();
+        window.DataContext = new MediaScanViewModel(path, window);
+        window.Show(_view);
+    }
 
     /// <summary>Menu → Settings.</summary>
     [RelayCommand]
@@ -97,7 +106,13 @@ public sealed partial class MainWindowViewModel : ObservableObject
 
     /// <summary>Menu → Statistics (issue 13).</summary>
     [RelayCommand]
-    Task ShowStatistics() => Task.CompletedTask;
+    Task ShowStatistics()
+    {
+        var dialog = new Views.Dialogs.StatisticsDialog();
+        dialog.DataContext = new Dialogs.StatisticsViewModel(dialog);
+
+        return dialog.ShowDialog(_view);
+    }
 
     [RelayCommand]
     void Exit() => _view.Close();
