@@ -22,7 +22,6 @@ public sealed partial class MediaScanViewModel : ObservableObject
     readonly Window _view;
 
     CancellationTokenSource? _cancel;
-    Tally                    _tally = new();
 
     [ObservableProperty] string?  _a;
     [ObservableProperty] string?  _avgSpeed;
@@ -78,8 +77,10 @@ public sealed partial class MediaScanViewModel : ObservableObject
         Statistics.AddCommand("media-scan");
         Statistics.AddDevice(device.Manufacturer, device.Model, device.Revision, device.Bus);
 
-        _cancel               = new CancellationTokenSource();
-        _tally                = new Tally();
+        var cancel = new CancellationTokenSource();
+        var tally  = new Tally();
+
+        _cancel               = cancel;
         StartVisible          = false;
         CloseVisible          = false;
         StopVisible           = true;
@@ -90,20 +91,17 @@ public sealed partial class MediaScanViewModel : ObservableObject
         ProgressIndeterminate = false;
         ProgressMaxValue      = device.Blocks;
         ProgressValue         = 0;
-        ShowTally(_tally);
+        ShowTally(tally);
 
-        CancellationToken token = _cancel.Token;
-        var               tally = _tally;
-
-        using(device) await Task.Run(() => Scan(device, tally, token));
+        using(device) await Task.Run(() => Scan(device, tally, cancel));
 
         ShowTally(tally);
-        _cancel.Dispose();
-        _cancel          = null;
-        ProgressVisible  = false;
-        StopVisible      = false;
-        StartVisible     = true;
-        CloseVisible     = true;
+        cancel.Dispose();
+        _cancel         = null;
+        ProgressVisible = false;
+        StopVisible     = false;
+        StartVisible    = true;
+        CloseVisible    = true;
     }
 
     /// <summary>Stops the running scan (the Stop button, or the window closing).</summary>
@@ -117,14 +115,14 @@ public sealed partial class MediaScanViewModel : ObservableObject
     [RelayCommand]
     void Close() => _view.Close();
 
-    void Scan(Device device, Tally tally, CancellationToken token)
+    void Scan(Device device, Tally tally, CancellationTokenSource cancel)
     {
-        var    buffer   = new byte[BlocksPerRead * device.BlockSize];
-        var    total    = Stopwatch.StartNew();
-        long   lastShow = 0;
-        ulong  block    = 0;
+        var   buffer   = new byte[BlocksPerRead * device.BlockSize];
+        var   total    = Stopwatch.StartNew();
+        long  lastShow = 0;
+        ulong block    = 0;
 
-        while(block < device.Blocks && !token.IsCancellationRequested)
+        while(block < device.Blocks && !cancel.IsCancellationRequested)
         {
             uint count = (uint)Math.Min(BlocksPerRead, device.Blocks - block);
 
@@ -151,8 +149,8 @@ public sealed partial class MediaScanViewModel : ObservableObject
 
             Dispatcher.UIThread.Post(() =>
             {
-                // A late update must not overwrite the final results or another scan's.
-                if(_cancel is null || snapshot.Owner != _tally) return;
+                // A late update must not overwrite the final results.
+                if(_cancel != cancel) return;
 
                 ProgressValue = done;
                 ProgressText  = $"Reading block {done} of {device.Blocks}";
@@ -199,9 +197,6 @@ public sealed partial class MediaScanViewModel : ObservableObject
         public TimeSpan Elapsed;
         public double   MaxSpeed;
         public double   MinSpeed = double.MaxValue;
-
-        /// <summary>The tally a copy was taken from.</summary>
-        public Tally?   Owner;
         public TimeSpan ReadTime;
         public ulong    Unreadable;
 
@@ -225,7 +220,6 @@ public sealed partial class MediaScanViewModel : ObservableObject
         {
             var copy = (Tally)MemberwiseClone();
             copy.Buckets = (ulong[])Buckets.Clone();
-            copy.Owner   = this;
 
             return copy;
         }
