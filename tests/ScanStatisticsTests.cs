@@ -104,27 +104,36 @@ public sealed class ScanStatisticsTests
     public void Statistics_dialog_shows_what_was_recorded()
     {
         File.Delete(AppSettings.StatisticsPath);
-        AppSettings.Current.Stats = AllOn();
+        StatsSettings? saved = AppSettings.Current.Stats;
 
-        string image = Path.ChangeExtension(Path.GetTempFileName(), ".iso");
-        File.WriteAllBytes(image, new byte[16 * 2048]);
-        Assert.Null(new MainWindowViewModel(new Window()).OpenImage(image));
-        Statistics.AddCommand("checksum");
-        Statistics.AddCommand("checksum");
-        Statistics.AddDevice("ACME", "Drive", "1.0", "scsi");
+        try
+        {
+            AppSettings.Current.Stats = AllOn();
 
-        StatisticsViewModel vm = Dialog();
+            string image = Path.ChangeExtension(Path.GetTempFileName(), ".iso");
+            File.WriteAllBytes(image, new byte[16 * 2048]);
+            Assert.Null(new MainWindowViewModel(new Window()).OpenImage(image));
+            Statistics.AddCommand("checksum");
+            Statistics.AddCommand("checksum");
+            Statistics.AddDevice("ACME", "Drive", "1.0", "scsi");
 
-        Assert.True(vm.CommandsVisible);
-        Assert.True(vm.ChecksumVisible);
-        Assert.Equal("You have called the checksum command 2 times", vm.ChecksumText);
-        Assert.False(vm.VerifyVisible);
-        Assert.Equal(("No filter", 1UL), (vm.Filters.Single().Name, vm.Filters.Single().Count));
-        Assert.Equal("Raw Disk Image", vm.Formats.Single().Name);
-        Assert.Equal(("image", 1UL), (vm.Medias.Single().Type, vm.Medias.Single().Count));
-        Assert.Equal(("ACME", "Drive"), (vm.Devices.Single().Manufacturer, vm.Devices.Single().Model));
-        Assert.False(vm.PartitionsVisible);
-        Assert.False(vm.FilesystemsVisible);
+            StatisticsViewModel vm = Dialog();
+
+            Assert.True(vm.CommandsVisible);
+            Assert.True(vm.ChecksumVisible);
+            Assert.Equal("You have called the checksum command 2 times", vm.ChecksumText);
+            Assert.False(vm.VerifyVisible);
+            Assert.Equal(("No filter", 1UL), (vm.Filters.Single().Name, vm.Filters.Single().Count));
+            Assert.Equal("Raw Disk Image", vm.Formats.Single().Name);
+            Assert.Equal(("image", 1UL), (vm.Medias.Single().Type, vm.Medias.Single().Count));
+            Assert.Equal(("ACME", "Drive"), (vm.Devices.Single().Manufacturer, vm.Devices.Single().Model));
+            Assert.False(vm.PartitionsVisible);
+            Assert.False(vm.FilesystemsVisible);
+        }
+        finally
+        {
+            AppSettings.Current.Stats = saved;
+        }
     }
 
     [AvaloniaFact]
