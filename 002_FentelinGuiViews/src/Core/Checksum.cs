@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO.Hashing;
 using System.Linq;
 using System.Security.Cryptography;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace Fentelin.Gui.Core;
@@ -28,6 +29,33 @@ public enum ChecksumTypes
 
 /// <summary>One algorithm's result: its name and the value in lower-case hexadecimal (SpamSum: its digest).</summary>
 public sealed record ChecksumValue(string Algorithm, string Value);
+
+/// <summary>The checksums of an image's whole media (empty when not asked for) and of each track asked for.</summary>
+public sealed record ImageChecksums(List<ChecksumValue> Media, List<(Track Track, List<ChecksumValue> Values)> Tracks)
+{
+    /// <summary>Reads the image once and computes its checksums; null when cancelled.</summary>
+    public static ImageChecksums? Compute(IMediaImage image, ChecksumTypes types, bool media, List<Track> tracks,
+                                          CancellationToken token, Action<ulong> progress)
+    {
+        Checksum?  whole    = media ? new Checksum(types) : null;
+        Checksum[] perTrack = tracks.Select(_ => new Checksum(types)).ToArray();
+
+        bool done = SectorReader.ReadAll(image, token, (first, piece) =>
+        {
+            whole?.Update(piece);
+
+            for(int i = 0; i < tracks.Count; i++)
+            {
+                byte[] part = SectorReader.InTrack(piece, first, image.Info.SectorSize, tracks[i]);
+
+                if(part.Length > 0) perTrack[i].Update(part);
+            }
+        }, progress);
+
+        return done ? new ImageChecksums(whole?.End() ?? [], tracks.Select((t, i) => (t, perTrack[i].End())).ToList())
+                   : null;
+    }
+}
 
 /// <summary>Feeds data to the chosen algorithms at once and gives their results.</summary>
 public sealed class Checksum
