@@ -98,7 +98,7 @@ public sealed partial class ImageEntropyViewModel : ObservableObject
             {
                 double total = _counts.Sum(c => (double)c);
 
-                return total == 0 ? 0 : -_counts.Where(c => c > 0).Sum(c => c / total * Math.Log2(c / total));
+                return _counts.Where(c => c > 0).Sum(c => c / total * Math.Log2(total / c));
             }
         }
 
