@@ -17,9 +17,9 @@ public sealed record TrackChecksum(uint Track, string Algorithm, string Value);
 /// <summary>Computes the ticked checksums of the whole media and of each track.</summary>
 public sealed partial class ImageChecksumViewModel : ObservableObject
 {
-    readonly IMediaImage              _image;
-    readonly Window                   _view;
-    CancellationTokenSource?          _cancel;
+    readonly IMediaImage     _image;
+    readonly Window          _view;
+    CancellationTokenSource? _cancel;
 
     [ObservableProperty] bool _optionsEnabled = true;
     [ObservableProperty] bool _checksumMediaChecked = true;
@@ -96,23 +96,17 @@ public sealed partial class ImageChecksumViewModel : ObservableObject
     {
         Statistics.AddCommand("checksum");
 
-        ChecksumTypes types = 0;
+        // In the order of ChecksumTypes' bits.
+        bool[] ticked =
+        [
+            Adler32Checked, Crc16Checked, Crc32Checked, Crc64Checked, Fletcher16Checked, Fletcher32Checked,
+            Md5Checked, Sha1Checked, Sha256Checked, Sha384Checked, Sha512Checked, SpamsumChecked
+        ];
 
-        foreach((bool ticked, ChecksumTypes type) in new[]
-                {
-                    (Adler32Checked, ChecksumTypes.Adler32), (Crc16Checked, ChecksumTypes.Crc16),
-                    (Crc32Checked, ChecksumTypes.Crc32), (Crc64Checked, ChecksumTypes.Crc64),
-                    (Fletcher16Checked, ChecksumTypes.Fletcher16), (Fletcher32Checked, ChecksumTypes.Fletcher32),
-                    (Md5Checked, ChecksumTypes.Md5), (Sha1Checked, ChecksumTypes.Sha1),
-                    (Sha256Checked, ChecksumTypes.Sha256), (Sha384Checked, ChecksumTypes.Sha384),
-                    (Sha512Checked, ChecksumTypes.Sha512), (SpamsumChecked, ChecksumTypes.SpamSum)
-                })
-            if(ticked)
-                types |= type;
-
-        bool          media  = !ChecksumTracksVisible || ChecksumMediaChecked;
-        List<Track>   tracks = ChecksumTracksVisible && ChecksumTracksChecked ? _image.Tracks! : [];
-        var           cancel = new CancellationTokenSource();
+        var         types  = (ChecksumTypes)ticked.Select((tick, bit) => tick ? 1 << bit : 0).Sum();
+        bool        media  = !ChecksumTracksVisible || ChecksumMediaChecked;
+        List<Track> tracks = ChecksumTracksVisible && ChecksumTracksChecked ? _image.Tracks! : [];
+        var         cancel = new CancellationTokenSource();
         _cancel = cancel;
 
         TrackChecksums.Clear();
@@ -126,16 +120,8 @@ public sealed partial class ImageChecksumViewModel : ObservableObject
         ProgressMax         = _image.Info.Sectors;
         Progress2Max        = tracks.Count;
 
-        ImageChecksums? result = await Task.Run(() => ImageChecksums.Compute(_image, types, media, tracks, cancel.Token,
-                                                                            done => Dispatcher.UIThread.Post(() =>
-                                                                            {
-                                                                                ProgressValue = done;
-                                                                                ProgressText = $"Hashing sector {done} of {_image.Info.Sectors}";
-
-                                                                                int track = tracks.FindIndex(t => t.EndSector >= done - 1);
-                                                                                Progress2Value = track + 1;
-                                                                                Progress2Text = track < 0 ? "" : $"Hashing track {tracks[track].Sequence}";
-                                                                            })));
+        ImageChecksums? result =
+            await Task.Run(() => ImageChecksums.Compute(_image, types, media, tracks, cancel.Token, Progress));
 
         if(result != null)
         {
@@ -155,6 +141,16 @@ public sealed partial class ImageChecksumViewModel : ObservableObject
         StartCommandVisible   = result == null;
         OptionsEnabled        = result == null;
     }
+
+    void Progress(ulong done) => Dispatcher.UIThread.Post(() =>
+    {
+        List<Track> tracks = _image.Tracks ?? [];
+        int         track  = tracks.FindIndex(t => t.EndSector >= done - 1);
+        ProgressValue  = done;
+        ProgressText   = $"Hashing sector {done} of {_image.Info.Sectors}";
+        Progress2Value = track + 1;
+        Progress2Text  = track < 0 ? "" : $"Hashing track {tracks[track].Sequence}";
+    });
 
     [RelayCommand]
     void Close() => _view.Close();

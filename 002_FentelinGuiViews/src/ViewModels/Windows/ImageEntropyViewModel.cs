@@ -129,8 +129,8 @@ public sealed partial class ImageEntropyViewModel : ObservableObject
         ProgressMax     = total;
         Progress2Max    = tracks.Count;
 
-        Tally?  media     = whole ? new Tally(unique) : null;
-        Tally[] perTrack  = tracks.Select(_ => new Tally(unique)).ToArray();
+        Tally?  media    = whole ? new Tally(unique) : null;
+        Tally[] perTrack = tracks.Select(_ => new Tally(unique)).ToArray();
 
         bool done = await Task.Run(() => SectorReader.ReadAll(_image, cancel.Token, (first, piece) =>
         {
@@ -139,10 +139,9 @@ public sealed partial class ImageEntropyViewModel : ObservableObject
             for(int i = 0; i < tracks.Count; i++) perTrack[i].Add(SectorReader.InTrack(piece, first, size, tracks[i]), size);
         }, sectors => Dispatcher.UIThread.Post(() =>
         {
-            ProgressValue = sectors;
-            ProgressText  = $"Entropying sector {sectors} of {total}";
-
             int track = tracks.FindIndex(t => t.EndSector >= sectors - 1);
+            ProgressValue  = sectors;
+            ProgressText   = $"Entropying sector {sectors} of {total}";
             Progress2Value = track + 1;
             Progress2Text  = track < 0 ? "" : $"Entropying track {tracks[track].Sequence}";
         })));
