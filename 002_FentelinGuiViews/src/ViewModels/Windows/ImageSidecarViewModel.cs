@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Text.Encodings.Web;
 using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
@@ -125,7 +126,8 @@ public sealed partial class ImageSidecarViewModel : ObservableObject
 
             File.WriteAllText(destination, JsonSerializer.Serialize(sidecar, new JsonSerializerOptions
             {
-                WriteIndented = true
+                WriteIndented = true,
+                Encoder       = JavaScriptEncoder.UnsafeRelaxedJsonEscaping
             }));
 
             return true;
