@@ -136,7 +136,8 @@ public class ChecksTests
 
         for(int i = 0; i < rotated.Length; i++) rotated[i] = (byte)(i + i / 2048);
 
-        foreach((byte[] data, double entropy, ulong unique) in new[] { (new byte[10 * 2048], 0.0, 1UL), (rotated, 8.0, 10UL) })
+        foreach((byte[] data, double entropy, ulong unique) in new[]
+                { (new byte[10 * 2048], 0.0, 1UL), (rotated, 8.0, 10UL) })
         {
             var view = new ImageEntropy();
             var vm   = new ImageEntropyViewModel(Open("disc.iso", data, out _), view);
@@ -152,7 +153,7 @@ public class ChecksTests
         }
     }
 
-    /// <summary>A raw mode 1 sector with sync, header and its EDC (CRC-32, polynomial 0x8001801B reflected, init 0).</summary>
+    /// <summary>A raw mode 1 sector: sync, header, data, EDC (CRC-32, polynomial 0x8001801B reflected, init 0).</summary>
     static byte[] Mode1Sector(byte fill)
     {
         var sector = new byte[2352];
@@ -181,7 +182,8 @@ public class ChecksTests
         broken[100] ^= 1;
         byte[] noSync = new byte[2352];
         var    view   = new ImageVerify();
-        var    vm     = new ImageVerifyViewModel(Open("disc.bin", [..Mode1Sector(0x41), ..broken, ..noSync], out _), view);
+        var    image  = Open("disc.bin", [..Mode1Sector(0x41), ..broken, ..noSync], out _);
+        var    vm     = new ImageVerifyViewModel(image, view);
         view.DataContext = vm;
 
         Assert.False(vm.VerifyImageEnabled);
@@ -209,10 +211,12 @@ public class ChecksTests
 
         using JsonDocument json = JsonDocument.Parse(File.ReadAllText(vm.DestinationText));
         string md5 = Convert.ToHexStringLower(MD5.HashData(data));
-        Assert.Contains(json.RootElement.GetProperty("Checksums").EnumerateArray(),
-                        c => c.GetProperty("Algorithm").GetString() == "MD5" && c.GetProperty("Value").GetString() == md5);
-        Assert.Equal(md5, json.RootElement.GetProperty("Tracks")[0].GetProperty("Checksums").EnumerateArray()
-                              .Single(c => c.GetProperty("Algorithm").GetString() == "MD5").GetProperty("Value").GetString());
+
+        static string? Md5Of(JsonElement owner) => owner.GetProperty("Checksums").EnumerateArray()
+            .Single(c => c.GetProperty("Algorithm").GetString() == "MD5").GetProperty("Value").GetString();
+
+        Assert.Equal(md5, Md5Of(json.RootElement));
+        Assert.Equal(md5, Md5Of(json.RootElement.GetProperty("Tracks")[0]));
         Assert.Equal("DvdPfi", json.RootElement.GetProperty("MediaTags")[0].GetProperty("Type").GetString());
     }
 }

@@ -167,7 +167,7 @@ public sealed class Checksum
         public string End() => ((_sum2 << 8) | _sum1).ToString("x4");
     }
 
-    /// <summary>Fletcher-32: two sums of little-endian 16-bit words modulo 65535, an odd last byte padded with zero.</summary>
+    /// <summary>Fletcher-32: two sums of little-endian 16-bit words modulo 65535; an odd last byte is padded.</summary>
     sealed class Fletcher32 : IOwnAlgorithm
     {
         uint _sum1, _sum2;

@@ -28,7 +28,7 @@ public static class SectorReader
         return !token.IsCancellationRequested;
     }
 
-    /// <summary>The bytes of the track's sectors within a piece starting at <paramref name="first" />; empty when none.</summary>
+    /// <summary>The track's bytes within a piece starting at sector <paramref name="first" />; empty when none.</summary>
     public static byte[] InTrack(byte[] piece, ulong first, uint sectorSize, Track track)
     {
         ulong last = first + (ulong)piece.Length / sectorSize - 1;
@@ -37,6 +37,7 @@ public static class SectorReader
 
         if(from > to) return [];
 
-        return from == first && to == last ? piece : piece[(int)((from - first) * sectorSize)..(int)((to - first + 1) * sectorSize)];
+        return from == first && to == last ? piece
+                   : piece[(int)((from - first) * sectorSize)..(int)((to - first + 1) * sectorSize)];
     }
 }

@@ -53,9 +53,9 @@ public sealed partial class ImageEntropyViewModel : ObservableObject
         SeparatedTracksChecked = SeparatedTracksVisible;
     }
 
-    public string Title                  => "Calculating entropy";
+    public string Title                    => "Calculating entropy";
     public bool   DuplicatedSectorsEnabled => true;
-    public string DuplicatedSectorsLabel => "Calculates how many sectors are duplicated (have same exact data in user area).";
+    public string DuplicatedSectorsLabel   => "Counts the sectors whose data is unique.";
     public bool   SeparatedTracksVisible { get; }
     public string SeparatedTracksLabel   => "Calculates entropy for each track separately.";
     public bool   WholeDiscEnabled       => SeparatedTracksVisible;
@@ -136,7 +136,8 @@ public sealed partial class ImageEntropyViewModel : ObservableObject
         {
             media?.Add(piece, size);
 
-            for(int i = 0; i < tracks.Count; i++) perTrack[i].Add(SectorReader.InTrack(piece, first, size, tracks[i]), size);
+            for(int i = 0; i < tracks.Count; i++)
+                perTrack[i].Add(SectorReader.InTrack(piece, first, size, tracks[i]), size);
         }, sectors => Dispatcher.UIThread.Post(() =>
         {
             int track = tracks.FindIndex(t => t.EndSector >= sectors - 1);
