@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Avalonia.Headless.XUnit;
+using Fentelin.Gui.Core;
+using Fentelin.Gui.ViewModels.Windows;
+using Fentelin.Gui.Views.Windows;
+using Xunit;
+
+namespace Fentelin.Tests;
+
+public class ConvertTests
+{
+    /// <summary>A raw image of 10 sectors of 512 bytes with a CID tag file beside it, opened as the program does.</summary>
+    static (IMediaImage image, string path, byte[] data, byte[] tag) Source()
+    {
+        string folder = Directory.CreateTempSubdirectory("fentelin-convert").FullName;
+        string path   = Path.Combine(folder, "source.img");
+        byte[] data   = Enumerable.Range(0, 10 * 512).Select(i => (byte)(i * 7 + i / 512)).ToArray();
+        byte[] tag    = [0x1D, 0x41, 0x44, 0x53, 0x44, 0x20, 0x20, 0x20];
+        File.WriteAllBytes(path, data);
+        File.WriteAllBytes(RawImage.TagPath(path, MediaTagType.SdCid), tag);
+
+        var filter = new PlainFileFilter();
+        filter.Open(path);
+        IMediaImage image = PluginRegistry.IdentifyImage(filter)!;
+        Assert.True(image.Open(filter));
+
+        return (image, path, data, tag);
+    }
+
+    static (ImageConvertViewModel vm, ImageConvert window) Open(IMediaImage image, string path)
+    {
+        var window = new ImageConvert();
+        var vm     = new ImageConvertViewModel(image, path, window);
+        window.DataContext = vm;
+        window.Show();
+
+        return (vm, window);
+    }
+
+    [AvaloniaFact]
+    public async Task Raw_to_raw_keeps_every_sector_and_the_tag_files()
+    {
+        (IMediaImage image, string path, byte[] data, byte[] tag) = Source();
+        (ImageConvertViewModel vm, ImageConvert window) = Open(image, path);
+        string destination = Path.Combine(Path.GetDirectoryName(path)!, "output.img");
+
+        Assert.False(vm.CreatorVisible || vm.CommentsVisible || vm.MediaTitleVisible);
+        vm.SelectedPlugin  = vm.PluginsList.Single(p => p.Name == "Raw Disk Image");
+        vm.SectorsValue    = 3;
+        vm.DestinationText = destination;
+        await vm.StartCommand.ExecuteAsync(null);
+
+        Assert.Equal("Conversion done.", vm.ProgressText);
+        Assert.Equal(10, vm.Progress2Value);
+        Assert.Equal(data, File.ReadAllBytes(destination));
+        Assert.Equal(tag, File.ReadAllBytes(RawImage.TagPath(destination, MediaTagType.SdCid)));
+        Assert.Empty(window.OwnedWindows);
+    }
+
+    [AvaloniaFact]
+    public async Task Metadata_the_output_cant_hold_stops_without_force_and_is_skipped_with_it()
+    {
+        (IMediaImage image, string path, byte[] data, _) = Source();
+        (ImageConvertViewModel vm, ImageConvert window) = Open(image, path);
+        string destination = Path.Combine(Path.GetDirectoryName(path)!, "output.img");
+
+        vm.SelectedPlugin  = vm.PluginsList[0];
+        vm.DestinationText = destination;
+        vm.CreatorText     = "Someone";
+        await vm.StartCommand.ExecuteAsync(null);
+
+        Assert.StartsWith("The output format can't hold the metadata", vm.ProgressText);
+        Assert.Single(window.OwnedWindows);
+        Assert.True(vm.StartVisible);
+
+        vm.ForceChecked = true;
+        await vm.StartCommand.ExecuteAsync(null);
+
+        Assert.Equal("Conversion done.", vm.ProgressText);
+        Assert.Equal(data, File.ReadAllBytes(destination));
+    }
+}
