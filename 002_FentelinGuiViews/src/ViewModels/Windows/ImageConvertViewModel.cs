@@ -22,10 +22,12 @@ public sealed partial class ImageConvertViewModel : ObservableObject
 
     const string Stopped = "Conversion stopped.";
 
-    readonly IMediaImage    _image;
-    readonly MediaImageInfo _info;
-    readonly Window         _view;
+    readonly IMediaImage     _image;
+    readonly MediaImageInfo  _info;
+    readonly Window          _view;
     CancellationTokenSource? _cancel;
+    long                     _sectorsDone;
+    int                      _sectorsPosted;
 
     [ObservableProperty]
     [NotifyPropertyChangedFor(nameof(DestinationEnabled))]
@@ -295,7 +297,7 @@ public sealed partial class ImageConvertViewModel : ObservableObject
 
         Running = false;
 
-        if(token.IsCancellationRequested)
+        if(error == Stopped)
             ProgressText = Stopped;
         else if(error != null)
         {
@@ -323,13 +325,16 @@ public sealed partial class ImageConvertViewModel : ObservableObject
             if(!output.WriteSectors(_image.ReadSectors(sector, count), sector, count))
                 return $"Error writing sectors {sector} to {sector + count - 1}: {output.ErrorMessage}";
 
-            ulong done = sector + count;
+            Interlocked.Exchange(ref _sectorsDone, (long)(sector + count));
 
-            Dispatcher.UIThread.Post(() =>
-            {
-                Progress2Value = done;
-                Progress2Text  = $"Converted {done} of {_info.Sectors} sectors";
-            });
+            // One post at a time, showing the count when it runs, so the UI thread is never flooded.
+            if(Interlocked.Exchange(ref _sectorsPosted, 1) == 0)
+                Dispatcher.UIThread.Post(() =>
+                {
+                    Interlocked.Exchange(ref _sectorsPosted, 0);
+                    Progress2Value = Interlocked.Read(ref _sectorsDone);
+                    Progress2Text  = $"Converted {Progress2Value} of {_info.Sectors} sectors";
+                });
         }
 
         Step(3, "Converting media tags...");
@@ -354,7 +359,7 @@ public sealed partial class ImageConvertViewModel : ObservableObject
         Step(4, "Writing metadata...");
 
         if(!output.SetMetadata(metadata) && !force)
-            return $"The output format can't hold the metadata ({output.ErrorMessage}). " +
+            return $"The output format can't hold the metadata: {output.ErrorMessage} " +
                    "Tick Force to convert without it.";
 
         Step(5, "Closing the output image...");
