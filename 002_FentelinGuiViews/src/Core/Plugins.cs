@@ -81,6 +81,9 @@ public static class PluginRegistry
     public static IFilter[]        Filters        => [new PlainFileFilter()];
     public static IMediaImage[]    Images         => [new RawImage()];
     public static IWritableImage[] WritableImages => [new RawImage()];
+    public static IPartitionScheme[]    PartitionSchemes    => [new MasterBootRecord()];
+    public static IFilesystem[]         Filesystems         => [new Iso9660()];
+    public static IReadOnlyFilesystem[] ReadOnlyFilesystems => [new Iso9660()];
 
     /// <summary>A new instance of the first image format that identifies the filter's file, or null.</summary>
     public static IMediaImage? IdentifyImage(IFilter filter)

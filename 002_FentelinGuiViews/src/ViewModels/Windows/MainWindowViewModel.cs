@@ -67,7 +67,7 @@ public sealed partial class MainWindowViewModel : ObservableObject
                                     DataContext = new ImageInfoViewModel(path, filter, image, _view)
                                 });
 
-        // Partitions and filesystems under the image (issue 8).
+        AddPartitions(node, image);
 
         TreeRoot.Add(node);
         SelectedNode = node;
@@ -93,7 +93,13 @@ public sealed partial class MainWindowViewModel : ObservableObject
 
     /// <summary>Menu → Plug-ins (issue 8).</summary>
     [RelayCommand]
-    Task ShowPlugins() => Task.CompletedTask;
+    Task ShowPlugins()
+    {
+        var dialog = new Views.Dialogs.PluginsDialog();
+        dialog.DataContext = new Dialogs.PluginsViewModel(dialog);
+
+        return dialog.ShowDialog(_view);
+    }
 
     /// <summary>Menu → Statistics (issue 13).</summary>
     [RelayCommand]
