@@ -29,7 +29,7 @@ public sealed class Iso9660 : IReadOnlyFilesystem
     public VolumeInfo GetInformation(IMediaImage image, Partition partition, out string information)
     {
         byte[] pvd = ReadPrimaryDescriptor(image, partition) ?? throw new InvalidDataException("Not an ISO 9660 volume.");
-        using var reader = new CDReader(new ImageStream(image, partition.Start, partition.Length), true);
+        using var reader = new CDReader(new ImageStream(image, partition.Start, partition.Length), true, true);
         var       text   = new StringBuilder();
         uint      blocks = BitConverter.ToUInt32(pvd, 80);
         ushort    block  = BitConverter.ToUInt16(pvd, 128);
@@ -76,7 +76,7 @@ public sealed class Iso9660 : IReadOnlyFilesystem
     {
         if(!Identify(image, partition)) return false;
 
-        _reader = new CDReader(new ImageStream(image, partition.Start, partition.Length), true);
+        _reader = new CDReader(new ImageStream(image, partition.Start, partition.Length), true, true);
 
         return true;
     }
@@ -92,7 +92,7 @@ public sealed class Iso9660 : IReadOnlyFilesystem
             UnixFileSystemInfo? owner     = unix ? reader.GetUnixFileInfo(info.FullName) : null;
 
             return new FileEntry(info.Name, info.FullName.TrimEnd('\\'), directory,
-                                 directory ? 0 : ((DiscFileInfo)info).Length)
+                                 directory ? 0 : reader.GetFileLength(info.FullName))
             {
                 LastWriteTime  = info.LastWriteTimeUtc,
                 LastAccessTime = unix ? info.LastAccessTimeUtc : null,
