@@ -29,7 +29,7 @@ public sealed class Iso9660 : IReadOnlyFilesystem
     public VolumeInfo GetInformation(IMediaImage image, Partition partition, out string information)
     {
         byte[] pvd = ReadPrimaryDescriptor(image, partition) ?? throw new InvalidDataException("Not an ISO 9660 volume.");
-        using var reader = new CDReader(new ImageStream(image, partition.Start, partition.Length), true, true);
+        using CDReader reader = Open(image, partition);
         var       text   = new StringBuilder();
         uint      blocks = BitConverter.ToUInt32(pvd, 80);
         ushort    block  = BitConverter.ToUInt16(pvd, 128);
@@ -76,7 +76,7 @@ public sealed class Iso9660 : IReadOnlyFilesystem
     {
         if(!Identify(image, partition)) return false;
 
-        _reader = new CDReader(new ImageStream(image, partition.Start, partition.Length), true, true);
+        _reader = Open(image, partition);
 
         return true;
     }
@@ -99,7 +99,7 @@ public sealed class Iso9660 : IReadOnlyFilesystem
                 Attributes     = info.Attributes.ToString(),
                 Uid            = (ulong?)owner?.UserId,
                 Gid            = (ulong?)owner?.GroupId,
-                Inode          = (ulong?)owner?.Inode,
+                Inode          = owner is { Inode: not 0 } ? (ulong)owner.Inode : null,
                 Links          = (ulong?)owner?.LinkCount,
                 Mode           = owner is null ? null : Convert.ToString((int)owner.Permissions, 8)
             };
@@ -109,6 +109,18 @@ public sealed class Iso9660 : IReadOnlyFilesystem
     public Stream OpenFile(string path) =>
         (_reader ?? throw new InvalidOperationException("The volume is not mounted.")).OpenFile(path, FileMode.Open,
             FileAccess.Read);
+
+    /// <summary>A reader taking the names from Rock Ridge where the volume has it, else from Joliet, else plain.</summary>
+    static CDReader Open(IMediaImage image, Partition partition)
+    {
+        var reader = new CDReader(new ImageStream(image, partition.Start, partition.Length), false, true);
+
+        if(reader.ActiveVariant == Iso9660Variant.RockRidge) return reader;
+
+        reader.Dispose();
+
+        return new CDReader(new ImageStream(image, partition.Start, partition.Length), true, true);
+    }
 
     /// <summary>The primary volume descriptor, found among the descriptors from block 16 on, or null.</summary>
     static byte[]? ReadPrimaryDescriptor(IMediaImage image, Partition partition)

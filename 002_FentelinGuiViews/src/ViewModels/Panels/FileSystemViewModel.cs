@@ -36,8 +36,7 @@ public sealed partial class FileSystemViewModel(VolumeInfo info, string informat
 
     public string FreeClustersText =>
         info.FreeClusters is {} free
-            ? string.Format(Strings.Volume_has_0_clusters_free_1, free,
-                            $"({(info.Clusters == 0 ? 0 : free * 100.0 / info.Clusters):F2}%)")
+            ? string.Format(Strings.Volume_has_0_clusters_free_1, free, info.Clusters == 0 ? 0 : (double)free / info.Clusters)
             : "";
 
     public bool   FreeClustersVisible => info.FreeClusters.HasValue;
