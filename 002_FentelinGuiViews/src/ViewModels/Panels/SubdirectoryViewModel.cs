@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -55,24 +56,28 @@ public sealed partial class SubdirectoryViewModel : ObservableObject
 
         try
         {
-            await Task.Run(() => ExtractTo(folder));
+            await ExtractTo(folder);
         }
-        catch(IOException e)
+        catch(Exception e) when(e is IOException or UnauthorizedAccessException)
         {
             await FileDialogs.ShowMessage(_view, e.Message);
         }
     }
 
-    /// <summary>Writes the selected files (not directories) into the folder, each under its own name.</summary>
-    public void ExtractTo(string folder)
+    /// <summary>Writes the selected files (not directories) into the folder, each under its own name, off the UI thread.</summary>
+    public Task ExtractTo(string folder)
     {
-        var grid = (DataGrid)_panel.Content!;
+        var             grid  = (DataGrid)_panel.Content!;
+        List<FileEntry> files = grid.SelectedItems.OfType<FileEntry>().Where(e => !e.IsDirectory).ToList();
 
-        foreach(FileEntry entry in grid.SelectedItems.OfType<FileEntry>().Where(e => !e.IsDirectory).ToList())
+        return Task.Run(() =>
         {
-            using Stream source = _filesystem.OpenFile(entry.Path);
-            using FileStream target = File.Create(Path.Combine(folder, entry.Name));
-            source.CopyTo(target);
-        }
+            foreach(FileEntry entry in files)
+            {
+                using Stream     source = _filesystem.OpenFile(entry.Path);
+                using FileStream target = File.Create(Path.Combine(folder, entry.Name));
+                source.CopyTo(target);
+            }
+        });
     }
 }
