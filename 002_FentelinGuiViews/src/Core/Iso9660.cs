@@ -30,9 +30,9 @@ public sealed class Iso9660 : IReadOnlyFilesystem
     {
         byte[] pvd = ReadPrimaryDescriptor(image, partition) ?? throw new InvalidDataException("Not an ISO 9660 volume.");
         using CDReader reader = Open(image, partition);
-        var       text   = new StringBuilder();
-        uint      blocks = BitConverter.ToUInt32(pvd, 80);
-        ushort    block  = BitConverter.ToUInt16(pvd, 128);
+        var            text   = new StringBuilder();
+        uint           blocks = BitConverter.ToUInt32(pvd, 80);
+        ushort         block  = BitConverter.ToUInt16(pvd, 128);
 
         text.AppendLine($"File structure version: {pvd[881]}");
         text.AppendLine($"Volume {BitConverter.ToUInt16(pvd, 124)} of a set of {BitConverter.ToUInt16(pvd, 120)}");
