@@ -34,10 +34,11 @@ public static class Modes
         [0x72] = Localization.Tray_closed_or_caddy_inserted_but_medium_error
     };
 
-    public static string PrettifyModeSense6(byte[] response) => PrettifyModeSense6(response, GuessType(response, false));
+    public static string PrettifyModeSense6(byte[] response) =>
+        PrettifyModeSense6(response, GuessDeviceType(response, false));
 
     public static string PrettifyModeSense10(byte[] response) =>
-        PrettifyModeSense10(response, GuessType(response, true));
+        PrettifyModeSense10(response, GuessDeviceType(response, true));
 
     /// <summary>Decodes a MODE SENSE (6) response of a device of that type; null when it can't.</summary>
     public static string PrettifyModeSense6(byte[] response, byte deviceType) => Prettify(response, false, deviceType);
@@ -62,7 +63,8 @@ public static class Modes
         return sb.ToString();
     }
 
-    static byte GuessType(byte[] response, bool ten) =>
+    /// <summary>The device type a response without its INQUIRY most likely comes from: MMC (5) when it has page 2Ah, else 0.</summary>
+    public static byte GuessDeviceType(byte[] response, bool ten) =>
         GetPages(response, ten).Exists(p => (p[0] & 0x3F) == 0x2A) ? (byte)5 : (byte)0;
 
     /// <summary>Where the header ends, the block descriptors' length and the data's end; null when too short.</summary>

@@ -1,6 +1,10 @@
 using Avalonia.Controls;
+using Avalonia.Markup.Xaml;
 
 namespace Fentelin.Gui.Views.Tabs;
 
-// Placeholder: the PCMCIA issue brings the view.
-public sealed class PcmciaInfo : UserControl {}
+/// <summary>Shows the PCMCIA Card Information Structure; its DataContext comes from the image information panel.</summary>
+public sealed class PcmciaInfo : UserControl
+{
+    public PcmciaInfo() => AvaloniaXamlLoader.Load(this);
+}

@@ -84,6 +84,20 @@ public static class Features
     /// <summary>Decodes a whole GET CONFIGURATION response; null when it's shorter than its header.</summary>
     public static string Prettify(byte[] response)
     {
+        string header = PrettifyHeader(response);
+
+        if(header == null) return null;
+
+        var sb = new StringBuilder(header);
+
+        foreach(byte[] feature in GetFeatures(response)) sb.Append(PrettifyFeature(feature));
+
+        return sb.ToString();
+    }
+
+    /// <summary>Decodes the response's header: its length and current profile.</summary>
+    public static string PrettifyHeader(byte[] response)
+    {
         if(response is not { Length: >= 8 }) return null;
 
         var sb = new StringBuilder();
@@ -92,11 +106,7 @@ public static class Features
         sb.AppendLine(string.Format(Core.GET_CONFIGURATION_current_profile_is_0,
                                     Profile((ushort)(response[6] << 8 | response[7]))));
 
-        List<byte[]> features = GetFeatures(response);
-
-        if(features.Count == 0) sb.AppendLine(Core.GET_CONFIGURATION_returned_no_feature_descriptors);
-
-        foreach(byte[] feature in features) sb.Append(PrettifyFeature(feature));
+        if(GetFeatures(response).Count == 0) sb.AppendLine(Core.GET_CONFIGURATION_returned_no_feature_descriptors);
 
         return sb.ToString();
     }
