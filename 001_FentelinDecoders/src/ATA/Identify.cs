@@ -6,11 +6,11 @@ namespace Fentelin.Decoders.ATA;
 /// <summary>Decodes the 512 bytes an ATA or ATAPI device returns to IDENTIFY (PACKET) DEVICE (ACS, SATA).</summary>
 public static class Identify
 {
-    /// <summary>A feature bit: its word and bit, the word and bit telling it's enabled (-1: none), its two texts.</summary>
-    sealed record Flag(int Word, int Bit, int EnabledWord, int EnabledBit, string Enabled, string Supported);
+    /// <summary>A feature bit: its word and bit, the word whose same bit tells it's enabled (-1: none), its two texts.</summary>
+    sealed record Flag(int Word, int Bit, int EnabledWord, string Enabled, string Supported);
 
     static Flag F(int word, int bit, string enabled, string supported, int enabledWord = -1) =>
-        new(word, bit, enabledWord, bit, enabled, supported);
+        new(word, bit, enabledWord, enabled, supported);
 
     /// <summary>The command set words 82–84 (enabled in 85–87) and 119 (enabled in 120).</summary>
     static readonly Flag[] CommandSets =
@@ -211,10 +211,12 @@ public static class Identify
         sb.AppendLine();
         sb.AppendLine(Localization.Command_set_and_features);
 
-        // Words 82–84 and 119 are valid when bits 15:14 read 01b.
+        // Words 82–83 are valid when word 83's bits 15:14 read 01b, words 84 and 119 when their own do.
         foreach(Flag flag in CommandSets)
         {
-            if(flag.Word is 82 or 83 or 84 or 119 && (w[flag.Word] & 0xC000) != 0x4000) continue;
+            int validity = flag.Word == 82 ? 83 : flag.Word;
+
+            if(validity is 83 or 84 or 119 && (w[validity] & 0xC000) != 0x4000) continue;
 
             Append(sb, w, flag);
         }
@@ -260,7 +262,7 @@ public static class Identify
     {
         if((w[flag.Word] & 1 << flag.Bit) == 0) return;
 
-        bool enabled = flag.EnabledWord >= 0 && (w[flag.EnabledWord] & 1 << flag.EnabledBit) != 0;
+        bool enabled = flag.EnabledWord >= 0 && (w[flag.EnabledWord] & 1 << flag.Bit) != 0;
 
         sb.AppendLine(enabled ? flag.Enabled : flag.Supported);
     }
