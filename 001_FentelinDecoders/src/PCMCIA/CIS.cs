@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using static Fentelin.Decoders.Localization;
 
 namespace Fentelin.Decoders.PCMCIA;
 
@@ -58,34 +59,34 @@ public static class CIS
             switch(code)
             {
                 case 0x15 when length >= 2:
-                    sb.AppendLine(string.Format(Localization.Card_complies_with_PC_Card_standard_0_1, data[0], data[1]));
+                    sb.AppendLine(string.Format(Card_complies_with_PC_Card_standard_0_1, data[0], data[1]));
 
                     // The strings, each ending with 00h, end at FFh.
                     int      stop    = Array.IndexOf(data, (byte)0xFF, 2);
                     string[] strings = Encoding.ASCII.GetString(data, 2, (stop < 0 ? length : stop) - 2).Split('\0');
 
                     if(strings.Length > 0 && strings[0] != "")
-                        sb.AppendLine(string.Format(Localization.Manufacturer_0, strings[0]));
+                        sb.AppendLine(string.Format(Manufacturer_0, strings[0]));
 
                     if(strings.Length > 1 && strings[1] != "")
-                        sb.AppendLine(string.Format(Localization.Product_identification_0, strings[1]));
+                        sb.AppendLine(string.Format(Product_identification_0, strings[1]));
 
                     foreach(string extra in strings.Skip(2).Where(s => s != ""))
-                        sb.AppendLine(string.Format(Localization.Additional_information_0, extra));
+                        sb.AppendLine(string.Format(Additional_information_0, extra));
 
                     break;
                 case 0x20 when length >= 4:
-                    sb.AppendLine(string.Format(Localization.Manufacturer_code_0_card_code_1,
+                    sb.AppendLine(string.Format(Manufacturer_code_0_card_code_1,
                                                 $"{data[0] | data[1] << 8:X4}h", $"{data[2] | data[3] << 8:X4}h"));
 
                     break;
                 case 0x21 when length >= 1:
-                    sb.AppendLine(string.Format(Localization.Card_function_0,
+                    sb.AppendLine(string.Format(Card_function_0,
                                                 data[0] < Functions.Length ? Functions[data[0]] : $"{data[0]:X2}h"));
 
                     break;
                 default:
-                    sb.AppendLine(string.Format(Localization.Tuple_0_1_bytes_2,
+                    sb.AppendLine(string.Format(Tuple_0_1_bytes_2,
                                                 Names.TryGetValue(code, out string name) ? name : $"{code:X2}h",
                                                 length, Convert.ToHexString(data)));
 

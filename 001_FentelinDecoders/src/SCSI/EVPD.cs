@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Fentelin.Localization;
+using static Fentelin.Decoders.Localization;
 
 namespace Fentelin.Decoders.SCSI;
 
@@ -41,7 +42,7 @@ public static class EVPD
         switch(code)
         {
             case 0x00:
-                return string.Format(Localization.Supported_VPD_pages_0,
+                return string.Format(Supported_VPD_pages_0,
                                      string.Join(", ", page.Skip(4).Take(page[3]).Select(p => $"{p:X2}h"))) +
                        Environment.NewLine;
             case >= 0x01 and <= 0x7F when page.Length > 4:
@@ -72,21 +73,21 @@ public static class EVPD
     {
         var sb = new StringBuilder();
 
-        sb.AppendLine(Localization.SCSI_Implemented_operating_definitions);
+        sb.AppendLine(SCSI_Implemented_operating_definitions);
 
         if(page.Length < 6) return sb.ToString();
 
-        sb.AppendLine(string.Format(Localization.Current_operating_definition_0, Definition(page[4])));
-        sb.AppendLine(string.Format(Localization.Default_operating_definition_0, Definition(page[5])));
+        sb.AppendLine(string.Format(Current_operating_definition_0, Definition(page[4])));
+        sb.AppendLine(string.Format(Default_operating_definition_0, Definition(page[5])));
 
         if(page.Length <= 8)
         {
-            sb.AppendLine(Localization.There_are_no_supported_definitions);
+            sb.AppendLine(There_are_no_supported_definitions);
 
             return sb.ToString();
         }
 
-        sb.AppendLine(Localization.Supported_operating_definitions);
+        sb.AppendLine(Supported_operating_definitions);
 
         for(int i = 8; i < page.Length; i++) sb.AppendLine("\t" + Definition(page[i]));
 
@@ -96,36 +97,36 @@ public static class EVPD
     /// <summary>The name of a protocol identifier.</summary>
     static string Protocol(int id) => id switch
     {
-        0x0 => Localization.Fibre_Channel,
-        0x1 => Localization.Parallel_SCSI,
-        0x2 => Localization.SSA,
-        0x3 => Localization.IEEE_1394,
-        0x4 => Localization.SCSI_Remote_Direct_Memory_Access,
-        0x5 => Localization.Internet_SCSI,
-        0x6 => Localization.Serial_Attachment_SCSI,
-        0x7 => Localization.Automation_Drive_Interface_Transport,
-        0x8 => Localization.AT_Attachment_Interface__ATA_ATAPI_,
-        0x9 => Localization.USB_Attached_SCSI,
-        0xA => Localization.SCSI_over_PCI_Express,
-        0xB => Localization.PCI_Express,
-        0xF => Localization.no_specific_protocol,
-        _   => string.Format(Localization.unknown_code_protocol_0, id)
+        0x0 => Fibre_Channel,
+        0x1 => Parallel_SCSI,
+        0x2 => SSA,
+        0x3 => IEEE_1394,
+        0x4 => SCSI_Remote_Direct_Memory_Access,
+        0x5 => Internet_SCSI,
+        0x6 => Serial_Attachment_SCSI,
+        0x7 => Automation_Drive_Interface_Transport,
+        0x8 => AT_Attachment_Interface__ATA_ATAPI_,
+        0x9 => USB_Attached_SCSI,
+        0xA => SCSI_over_PCI_Express,
+        0xB => PCI_Express,
+        0xF => no_specific_protocol,
+        _   => string.Format(unknown_code_protocol_0, id)
     };
 
     /// <summary>The line for a designator of a type this decoder doesn't know, by protocol.</summary>
     static string UnknownFormat(int protocol) => protocol switch
     {
-        0x0 => Localization.Protocol_Fibre_Channel_specific_descriptor_with_unknown_format_hex_0,
-        0x1 => Localization.Protocol_Parallel_SCSI_specific_descriptor_with_unknown_format_hex_0,
-        0x2 => Localization.Protocol_SSA_specific_descriptor_with_unknown_format_hex_0,
-        0x3 => Localization.Protocol_IEEE_1394_specific_descriptor_with_unknown_format_hex_0,
-        0x4 => Localization.Protocol_SCSI_Remote_Direct_Memory_Access_specific_descriptor_with_unknown_format_hex_0,
-        0x5 => Localization.Protocol_Internet_SCSI_specific_descriptor_with_unknown_format_hex_0,
-        0x6 => Localization.Protocol_Serial_Attachment_SCSI_specific_descriptor_with_unknown_format_hex_0,
-        0x7 => Localization.Protocol_Automation_Drive_Interface_Transport_specific_descriptor_with_unknown_format_hex_0,
-        0x8 => Localization.Protocol_ATA_ATAPI_specific_descriptor_with_unknown_format_hex_0,
-        0xB => Localization.Protocol_PCI_Express_specific_descriptor_with_unknown_format_hex_0,
-        _   => Localization.Protocol_unknown_specific_descriptor_with_unknown_format_hex_0
+        0x0 => Protocol_Fibre_Channel_specific_descriptor_with_unknown_format_hex_0,
+        0x1 => Protocol_Parallel_SCSI_specific_descriptor_with_unknown_format_hex_0,
+        0x2 => Protocol_SSA_specific_descriptor_with_unknown_format_hex_0,
+        0x3 => Protocol_IEEE_1394_specific_descriptor_with_unknown_format_hex_0,
+        0x4 => Protocol_SCSI_Remote_Direct_Memory_Access_specific_descriptor_with_unknown_format_hex_0,
+        0x5 => Protocol_Internet_SCSI_specific_descriptor_with_unknown_format_hex_0,
+        0x6 => Protocol_Serial_Attachment_SCSI_specific_descriptor_with_unknown_format_hex_0,
+        0x7 => Protocol_Automation_Drive_Interface_Transport_specific_descriptor_with_unknown_format_hex_0,
+        0x8 => Protocol_ATA_ATAPI_specific_descriptor_with_unknown_format_hex_0,
+        0xB => Protocol_PCI_Express_specific_descriptor_with_unknown_format_hex_0,
+        _   => Protocol_unknown_specific_descriptor_with_unknown_format_hex_0
     };
 
     /// <summary>Page 83h: the designation descriptors.</summary>
@@ -133,11 +134,11 @@ public static class EVPD
     {
         var sb = new StringBuilder();
 
-        sb.AppendLine(Localization.SCSI_Device_identification);
+        sb.AppendLine(SCSI_Device_identification);
 
         if(page.Length < 8)
         {
-            sb.AppendLine(Localization.There_are_no_identifiers);
+            sb.AppendLine(There_are_no_identifiers);
 
             return sb.ToString();
         }
@@ -158,35 +159,31 @@ public static class EVPD
 
             // The protocol field counts only when PIV is set and the designator belongs to a port.
             if(piv && assoc is 1 or 2)
-                sb.AppendLine(string.Format(Localization.Descriptor_refers_to_0_protocol, Protocol(protocol)));
+                sb.AppendLine(string.Format(Descriptor_refers_to_0_protocol, Protocol(protocol)));
 
             sb.AppendLine(type switch
             {
                 0 => codeSet switch
                 {
-                    1      => string.Format(Localization.Vendor_descriptor_contains_binary_data_hex_0, hex),
-                    2 or 3 => string.Format(Localization.Vendor_descriptor_contains_0, text),
-                    _      => string.Format(Localization.Vendor_descriptor_contains_unknown_kind_1_of_data_hex_0, hex,
-                                           codeSet)
+                    1      => string.Format(Vendor_descriptor_contains_binary_data_hex_0, hex),
+                    2 or 3 => string.Format(Vendor_descriptor_contains_0, text),
+                    _      => string.Format(Vendor_descriptor_contains_unknown_kind_1_of_data_hex_0, hex, codeSet)
                 },
                 1 => codeSet switch
                 {
-                    1      => string.Format(Localization.Inquiry_descriptor_contains_binary_data_hex_0, hex),
-                    2 or 3 => string.Format(Localization.Inquiry_descriptor_contains_0, text),
-                    _      => string.Format(Localization.Inquiry_descriptor_contains_unknown_kind_1_of_data_hex_0, hex,
-                                            codeSet)
+                    1      => string.Format(Inquiry_descriptor_contains_binary_data_hex_0, hex),
+                    2 or 3 => string.Format(Inquiry_descriptor_contains_0, text),
+                    _      => string.Format(Inquiry_descriptor_contains_unknown_kind_1_of_data_hex_0, hex, codeSet)
                 },
-                2 => string.Format(Localization.IEEE_EUI_64_0, hex),
-                3 => string.Format(Localization.NAA_0, hex),
-                4 when length >= 4 => string.Format(Localization.Relative_target_port_identifier_0,
-                                                    data[2] << 8 | data[3]),
-                5 when length >= 4 => string.Format(Localization.Target_group_identifier_0, data[2] << 8 | data[3]),
-                6 when length >= 4 => string.Format(Localization.Logical_unit_group_identifier_0,
-                                                    data[2] << 8 | data[3]),
-                7 => string.Format(Localization.MD5_logical_unit_identifier_0, hex),
+                2 => string.Format(IEEE_EUI_64_0, hex),
+                3 => string.Format(NAA_0, hex),
+                4 when length >= 4 => string.Format(Relative_target_port_identifier_0, data[2] << 8 | data[3]),
+                5 when length >= 4 => string.Format(Target_group_identifier_0, data[2] << 8 | data[3]),
+                6 when length >= 4 => string.Format(Logical_unit_group_identifier_0, data[2] << 8 | data[3]),
+                7 => string.Format(MD5_logical_unit_identifier_0, hex),
                 8 => codeSet == 3
-                         ? string.Format(Localization.SCSI_name_string_identifier_0, text)
-                         : string.Format(Localization.SCSI_name_string_identifier_hex_0, hex),
+                         ? string.Format(SCSI_name_string_identifier_0, text)
+                         : string.Format(SCSI_name_string_identifier_hex_0, hex),
                 _ => string.Format(UnknownFormat(protocol), hex)
             });
         }

@@ -1,4 +1,5 @@
 using System.Text;
+using static Fentelin.Decoders.Localization;
 
 namespace Fentelin.Decoders.SCSI;
 
@@ -35,24 +36,24 @@ public static class Inquiry
 
         var sb = new StringBuilder();
 
-        sb.AppendLine(string.Format(Localization.Vendor_identification_0, Ascii(response, 8, 8)));
-        sb.AppendLine(string.Format(Localization.Product_identification_0, Ascii(response, 16, 16)));
-        sb.AppendLine(string.Format(Localization.Product_revision_level_0, Ascii(response, 32, 4)));
-        sb.AppendLine(string.Format(Localization.Peripheral_device_type_0, DeviceTypeName((byte)(response[0] & 0x1F))));
+        sb.AppendLine(string.Format(Vendor_identification_0, Ascii(response, 8, 8)));
+        sb.AppendLine(string.Format(Product_identification_0, Ascii(response, 16, 16)));
+        sb.AppendLine(string.Format(Product_revision_level_0, Ascii(response, 32, 4)));
+        sb.AppendLine(string.Format(Peripheral_device_type_0, DeviceTypeName((byte)(response[0] & 0x1F))));
 
         if((response[0] & 0xE0) != 0)
-            sb.AppendLine(string.Format(Localization.Peripheral_qualifier_0, response[0] >> 5));
+            sb.AppendLine(string.Format(Peripheral_qualifier_0, response[0] >> 5));
 
-        if((response[1] & 0x80) != 0) sb.AppendLine(Localization.Medium_is_removable);
+        if((response[1] & 0x80) != 0) sb.AppendLine(Medium_is_removable);
 
         byte version = response[2];
 
-        sb.AppendLine(string.Format(Localization.Device_claims_to_comply_with_0,
+        sb.AppendLine(string.Format(Device_claims_to_comply_with_0,
                                     version < Versions.Length ? Versions[version] : $"{version:X2}h"));
 
-        sb.AppendLine(string.Format(Localization.Response_data_format_0, response[3] & 0x0F));
+        sb.AppendLine(string.Format(Response_data_format_0, response[3] & 0x0F));
 
-        if((response[7] & 0x02) != 0) sb.AppendLine(Localization.Device_supports_command_queuing);
+        if((response[7] & 0x02) != 0) sb.AppendLine(Device_supports_command_queuing);
 
         return sb.ToString();
     }

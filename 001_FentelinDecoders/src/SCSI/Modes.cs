@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using static Fentelin.Decoders.Localization;
 
 namespace Fentelin.Decoders.SCSI;
 
@@ -15,23 +16,17 @@ public static class Modes
     /// <summary>The MMC medium type codes with their texts.</summary>
     static readonly Dictionary<byte, string> MmcMediumTypes = new()
     {
-        [0x01] = Localization.MediumTypes_CDROM, [0x02]      = Localization.MediumTypes_CDDA,
-        [0x03] = Localization.MediumTypes_MixedCD, [0x04]    = Localization.MediumTypes_HybridCD,
-        [0x05] = Localization.MediumTypes_CDROM_80, [0x06]   = Localization.MediumTypes_CDDA_80,
-        [0x07] = Localization.MediumTypes_MixedCD_80, [0x10] = Localization.MediumTypes_Unknown_CDR,
-        [0x11] = Localization.MediumTypes_CDR, [0x12]        = Localization.MediumTypes_CDR_DA,
-        [0x13] = Localization.MediumTypes_CDR_Mixed, [0x14]  = Localization.MediumTypes_HybridCDR,
-        [0x15] = Localization.MediumTypes_CDR_80, [0x16]     = Localization.MediumTypes_CDR_DA_80,
-        [0x18] = Localization.MediumTypes_HybridCDR_80, [0x20] = Localization.MediumTypes_Unknown_CDRW,
-        [0x21] = Localization.MediumTypes_CDRW, [0x22]       = Localization.MediumTypes_CDRW_DA,
-        [0x23] = Localization.MediumTypes_CDRW_Mixed, [0x24] = Localization.MediumTypes_HybridCDRW,
-        [0x25] = Localization.MediumTypes_CDRW_80, [0x26]    = Localization.MediumTypes_CDRW_DA_80,
-        [0x27] = Localization.MediumTypes_CDRW_Mixed_80, [0x28] = Localization.MediumTypes_HybridCDRW_80,
-        [0x30] = Localization.MediumTypes_Unknown_HD, [0x31] = Localization.MediumTypes_HD,
-        [0x35] = Localization.MediumTypes_HD_80,
-        [0x70] = Localization.No_disc_inserted_tray_closed_or_caddy_inserted,
-        [0x71] = Localization.Tray_open_or_no_caddy_inserted,
-        [0x72] = Localization.Tray_closed_or_caddy_inserted_but_medium_error
+        [0x01] = MediumTypes_CDROM, [0x02] = MediumTypes_CDDA, [0x03] = MediumTypes_MixedCD,
+        [0x04] = MediumTypes_HybridCD, [0x05] = MediumTypes_CDROM_80, [0x06] = MediumTypes_CDDA_80,
+        [0x07] = MediumTypes_MixedCD_80, [0x10] = MediumTypes_Unknown_CDR, [0x11] = MediumTypes_CDR,
+        [0x12] = MediumTypes_CDR_DA, [0x13] = MediumTypes_CDR_Mixed, [0x14] = MediumTypes_HybridCDR,
+        [0x15] = MediumTypes_CDR_80, [0x16] = MediumTypes_CDR_DA_80, [0x18] = MediumTypes_HybridCDR_80,
+        [0x20] = MediumTypes_Unknown_CDRW, [0x21] = MediumTypes_CDRW, [0x22] = MediumTypes_CDRW_DA,
+        [0x23] = MediumTypes_CDRW_Mixed, [0x24] = MediumTypes_HybridCDRW, [0x25] = MediumTypes_CDRW_80,
+        [0x26] = MediumTypes_CDRW_DA_80, [0x27] = MediumTypes_CDRW_Mixed_80, [0x28] = MediumTypes_HybridCDRW_80,
+        [0x30] = MediumTypes_Unknown_HD, [0x31] = MediumTypes_HD, [0x35] = MediumTypes_HD_80,
+        [0x70] = No_disc_inserted_tray_closed_or_caddy_inserted, [0x71] = Tray_open_or_no_caddy_inserted,
+        [0x72] = Tray_closed_or_caddy_inserted_but_medium_error
     };
 
     public static string PrettifyModeSense6(byte[] response) =>
@@ -118,41 +113,41 @@ public static class Modes
         bool longLba    = ten && (response[4] & 0x01) != 0;
         var  sb         = new StringBuilder();
 
-        sb.AppendLine(Localization.SCSI_Mode_Sense_Header);
+        sb.AppendLine(SCSI_Mode_Sense_Header);
 
         if(mediumType != 0)
-            sb.AppendLine(string.Format(Localization.Medium_is_0,
+            sb.AppendLine(string.Format(Medium_is_0,
                                         deviceType == 5 && MmcMediumTypes.TryGetValue(mediumType, out string name)
                                             ? name
-                                            : string.Format(Localization.an_unknown_medium_type_0,
+                                            : string.Format(an_unknown_medium_type_0,
                                                             $"{mediumType:X2}h")));
 
-        if((specific & 0x80) != 0) sb.AppendLine(Localization.Medium_is_write_protected);
+        if((specific & 0x80) != 0) sb.AppendLine(Medium_is_write_protected);
 
         switch(deviceType)
         {
             case 0 or 7 when (specific & 0x10) != 0:
-                sb.AppendLine(Localization.Drive_supports_DPO_and_FUA_bits);
+                sb.AppendLine(Drive_supports_DPO_and_FUA_bits);
 
                 break;
             case 1:
                 sb.AppendLine(((specific >> 4) & 7) switch
                 {
-                    0 => Localization.Device_writes_directly_to_media,
-                    1 => Localization.Device_uses_a_write_cache,
-                    2 => Localization.Device_uses_a_write_cache_but_doesn_t_return_until_cache_is_flushed,
-                    _ => string.Format(Localization.Unknown_buffered_mode_code_0, (specific >> 4) & 7)
+                    0 => Device_writes_directly_to_media,
+                    1 => Device_uses_a_write_cache,
+                    2 => Device_uses_a_write_cache_but_doesn_t_return_until_cache_is_flushed,
+                    _ => string.Format(Unknown_buffered_mode_code_0, (specific >> 4) & 7)
                 });
 
                 sb.AppendLine((specific & 0x0F) == 0
-                                  ? Localization.Device_uses_default_speed
-                                  : string.Format(Localization.Device_uses_speed_0, specific & 0x0F));
+                                  ? Device_uses_default_speed
+                                  : string.Format(Device_uses_speed_0, specific & 0x0F));
 
                 break;
             case 2:
                 sb.AppendLine((specific & 0x70) == 0
-                                  ? Localization.Device_prints_directly
-                                  : Localization.Device_uses_a_print_cache);
+                                  ? Device_prints_directly
+                                  : Device_uses_a_print_cache);
 
                 break;
         }
@@ -183,8 +178,8 @@ public static class Modes
             if(density == 0)
             {
                 sb.AppendLine(blocks == 0
-                                  ? string.Format(Localization.All_remaining_blocks_are_0_bytes_each, length)
-                                  : string.Format(Localization._0_blocks_are_1_bytes_each, blocks, length));
+                                  ? string.Format(All_remaining_blocks_are_0_bytes_each, length)
+                                  : string.Format(_0_blocks_are_1_bytes_each, blocks, length));
 
                 continue;
             }
@@ -192,18 +187,16 @@ public static class Modes
             string densityText = deviceType == 5 && density is >= 1 and <= 4
                                      ? density switch
                                      {
-                                         1 => Localization.user_data_only,
-                                         2 => Localization.user_data_plus_auxiliary_data,
-                                         3 => Localization._4byte_tag_user_data_plus_auxiliary_data,
-                                         _ => Localization.audio_information_only
+                                         1 => user_data_only,
+                                         2 => user_data_plus_auxiliary_data,
+                                         3 => _4byte_tag_user_data_plus_auxiliary_data,
+                                         _ => audio_information_only
                                      }
-                                     : string.Format(Localization.with_unknown_density_code_0, $"{density:X2}h");
+                                     : string.Format(with_unknown_density_code_0, $"{density:X2}h");
 
             sb.AppendLine(blocks == 0
-                              ? string.Format(Localization.All_remaining_blocks_have_0_and_are_1_bytes_each,
-                                              densityText, length)
-                              : string.Format(Localization._0_blocks_have_1_and_are_2_bytes_each, blocks,
-                                              densityText, length));
+                              ? string.Format(All_remaining_blocks_have_0_and_are_1_bytes_each, densityText, length)
+                              : string.Format(_0_blocks_have_1_and_are_2_bytes_each, blocks, densityText, length));
         }
 
         return sb.ToString();
@@ -221,16 +214,16 @@ public static class Modes
             case 0x08 when !subpage && page.Length >= 3:
                 var sb = new StringBuilder();
 
-                sb.AppendLine(Localization.SCSI_Caching_mode_page);
+                sb.AppendLine(SCSI_Caching_mode_page);
 
-                if((page[2] & 0x04) != 0) sb.AppendLine(Localization.Write_cache_is_enabled);
+                if((page[2] & 0x04) != 0) sb.AppendLine(Write_cache_is_enabled);
 
-                if((page[2] & 0x01) != 0) sb.AppendLine(Localization.Read_cache_is_disabled);
+                if((page[2] & 0x01) != 0) sb.AppendLine(Read_cache_is_disabled);
 
                 return sb.ToString();
             case 0x11 when !subpage && page.Length >= 8: return PrettifyMediumPartition(page);
             default:
-                return string.Format(Localization.Undecoded_mode_page_0_1, PageName(page), Convert.ToHexString(page)) +
+                return string.Format(Undecoded_mode_page_0_1, PageName(page), Convert.ToHexString(page)) +
                        Environment.NewLine;
         }
     }
@@ -240,26 +233,26 @@ public static class Modes
     {
         var sb = new StringBuilder();
 
-        sb.AppendLine(Localization.SCSI_medium_partition_page);
-        sb.AppendLine(string.Format(Localization._0_maximum_additional_partitions, page[2]));
-        sb.AppendLine(string.Format(Localization._0_additional_partitions_defined, page[3]));
+        sb.AppendLine(SCSI_medium_partition_page);
+        sb.AppendLine(string.Format(_0_maximum_additional_partitions, page[2]));
+        sb.AppendLine(string.Format(_0_additional_partitions_defined, page[3]));
 
-        if((page[4] & 0x80) != 0) sb.AppendLine(Localization.Partitions_are_fixed_under_device_definitions);
+        if((page[4] & 0x80) != 0) sb.AppendLine(Partitions_are_fixed_under_device_definitions);
 
         if((page[4] & 0x40) != 0)
-            sb.AppendLine(Localization.Number_of_partitions_can_be_defined_but_their_size_is_defined_by_the_device);
+            sb.AppendLine(Number_of_partitions_can_be_defined_but_their_size_is_defined_by_the_device);
 
-        if((page[4] & 0x20) != 0) sb.AppendLine(Localization.Number_and_size_of_partitions_can_be_manually_defined);
+        if((page[4] & 0x20) != 0) sb.AppendLine(Number_and_size_of_partitions_can_be_manually_defined);
 
         if((page[4] & 0x04) != 0)
-            sb.AppendLine(Localization.Partition_parameters_will_not_be_applied_until_a_FORMAT_MEDIUM_command_is_received);
+            sb.AppendLine(Partition_parameters_will_not_be_applied_until_a_FORMAT_MEDIUM_command_is_received);
 
         sb.AppendLine((page[4] & 0x03) switch
         {
-            0 => Localization.Device_may_erase_any_or_all_partitions_on_MODE_SELECT_for_partitioning,
-            2 => Localization.Device_shall_erase_all_partitions_on_MODE_SELECT_for_partitioning,
-            1 => Localization.Device_shall_not_erase_any_partition_on_MODE_SELECT_for_partitioning,
-            _ => Localization.Device_shall_erase_all_partitions_differing_on_size_on_MODE_SELECT_for_partitioning
+            0 => Device_may_erase_any_or_all_partitions_on_MODE_SELECT_for_partitioning,
+            2 => Device_shall_erase_all_partitions_on_MODE_SELECT_for_partitioning,
+            1 => Device_shall_not_erase_any_partition_on_MODE_SELECT_for_partitioning,
+            _ => Device_shall_erase_all_partitions_differing_on_size_on_MODE_SELECT_for_partitioning
         });
 
         string unit;
@@ -267,56 +260,56 @@ public static class Modes
         switch((page[4] >> 3) & 3)
         {
             case 0:
-                sb.AppendLine(Localization.Partitions_are_defined_in_bytes);
-                unit = Localization.bytes;
+                sb.AppendLine(Partitions_are_defined_in_bytes);
+                unit = bytes;
 
                 break;
             case 1:
-                sb.AppendLine(Localization.Partitions_are_defined_in_kilobytes);
-                unit = Localization.kilobytes;
+                sb.AppendLine(Partitions_are_defined_in_kilobytes);
+                unit = kilobytes;
 
                 break;
             case 2:
-                sb.AppendLine(Localization.Partitions_are_defined_in_megabytes);
-                unit = Localization.megabytes;
+                sb.AppendLine(Partitions_are_defined_in_megabytes);
+                unit = megabytes;
 
                 break;
             default:
                 double multiplier = Math.Pow(10, page[6] & 0x0F);
 
-                sb.AppendLine(string.Format(Localization.Partitions_are_defined_in_units_of_0_bytes, multiplier));
-                unit = string.Format(Localization.units_of_0_bytes, multiplier);
+                sb.AppendLine(string.Format(Partitions_are_defined_in_units_of_0_bytes, multiplier));
+                unit = string.Format(units_of_0_bytes, multiplier);
 
                 break;
         }
 
         sb.AppendLine(page[5] switch
         {
-            0 => Localization.Device_is_not_capable_of_recognizing_neither_medium_partitions_nor_format,
-            1 => Localization.Device_is_capable_of_recognizing_medium_format,
-            2 => Localization.Device_is_capable_of_recognizing_medium_partitions,
-            3 => Localization.Device_is_capable_of_recognizing_both_medium_partitions_and_format,
-            _ => string.Format(Localization.Unknown_medium_recognition_code_0, page[5])
+            0 => Device_is_not_capable_of_recognizing_neither_medium_partitions_nor_format,
+            1 => Device_is_capable_of_recognizing_medium_format,
+            2 => Device_is_capable_of_recognizing_medium_partitions,
+            3 => Device_is_capable_of_recognizing_both_medium_partitions_and_format,
+            _ => string.Format(Unknown_medium_recognition_code_0, page[5])
         });
 
         int sizes = (page.Length - 8) / 2;
 
         if(sizes == 0 || page[3] == 0)
         {
-            sb.AppendLine(Localization.Device_recognizes_one_single_partition_spanning_whole_medium);
+            sb.AppendLine(Device_recognizes_one_single_partition_spanning_whole_medium);
 
             return sb.ToString();
         }
 
-        sb.AppendLine(string.Format(Localization.Medium_has_defined_0_partitions, page[3] + 1));
+        sb.AppendLine(string.Format(Medium_has_defined_0_partitions, page[3] + 1));
 
         for(int i = 0; i < sizes && i <= page[3]; i++)
         {
             int size = page[8 + i * 2] << 8 | page[9 + i * 2];
 
             sb.AppendLine(size == 0xFFFF
-                              ? string.Format(Localization.Partition_0_runs_for_rest_of_medium, i)
-                              : string.Format(Localization.Partition_0_is_1_2_long, i, size, unit));
+                              ? string.Format(Partition_0_runs_for_rest_of_medium, i)
+                              : string.Format(Partition_0_is_1_2_long, i, size, unit));
         }
 
         return sb.ToString();

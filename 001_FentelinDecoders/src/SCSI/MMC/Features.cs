@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Fentelin.Localization;
+using static Fentelin.Decoders.Localization;
 
 namespace Fentelin.Decoders.SCSI.MMC;
 
@@ -127,11 +128,11 @@ public static class Features
         }
 
         sb.AppendLine(string.Format(Core.Feature_0, FeatureName(code)));
-        sb.AppendLine("\t" + string.Format(Localization.Feature_version_0, (feature[2] >> 2) & 0x0F));
+        sb.AppendLine("\t" + string.Format(Feature_version_0, (feature[2] >> 2) & 0x0F));
 
-        if((feature[2] & 0x01) != 0) sb.AppendLine("\t" + Localization.Feature_is_current);
+        if((feature[2] & 0x01) != 0) sb.AppendLine("\t" + Feature_is_current);
 
-        if((feature[2] & 0x02) != 0) sb.AppendLine("\t" + Localization.Feature_is_persistent);
+        if((feature[2] & 0x02) != 0) sb.AppendLine("\t" + Feature_is_persistent);
 
         switch(code)
         {
@@ -142,16 +143,15 @@ public static class Features
                     string profile = Profile((ushort)(feature[i] << 8 | feature[i + 1]));
 
                     sb.AppendLine("\t" + string.Format((feature[i + 2] & 0x01) != 0
-                                                           ? Localization.Profile_0_is_current
-                                                           : Localization.Profile_0, profile));
+                                                           ? Profile_0_is_current
+                                                           : Profile_0, profile));
                 }
 
                 break;
             case 0x0001 when feature[3] >= 4:
                 uint standard = (uint)Modes.BigEndian(feature, 4, 4);
 
-                sb.AppendLine("\t" + string.Format(Localization.Physical_interface_standard_0,
-                                                   standard < Interfaces.Length
+                sb.AppendLine("\t" + string.Format(Physical_interface_standard_0, standard < Interfaces.Length
                                                        ? Interfaces[standard]
                                                        : $"{standard:X8}h"));
 
