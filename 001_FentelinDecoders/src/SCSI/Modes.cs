@@ -192,7 +192,7 @@ public static class Modes
                                          3 => _4byte_tag_user_data_plus_auxiliary_data,
                                          _ => audio_information_only
                                      }
-                                     : string.Format(with_unknown_density_code_0, $"{density:X2}h");
+                                     : string.Format(unknown_density_code_0, $"{density:X2}h");
 
             sb.AppendLine(blocks == 0
                               ? string.Format(All_remaining_blocks_have_0_and_are_1_bytes_each, densityText, length)
