@@ -85,9 +85,12 @@ public static class Modes
 
         while(offset + 2 <= end)
         {
+            // A subpage has a 4-byte header with a 16-bit length, a page a 2-byte one.
             bool subpage = (response[offset] & 0x40) != 0;
-            int  length  = subpage ? offset + 4 <= end ? (response[offset + 2] << 8 | response[offset + 3]) + 4 : end
-                               : response[offset + 1] + 2;
+
+            if(subpage && offset + 4 > end) break;
+
+            int length = subpage ? (response[offset + 2] << 8 | response[offset + 3]) + 4 : response[offset + 1] + 2;
 
             if(offset + length > end) break;
 
