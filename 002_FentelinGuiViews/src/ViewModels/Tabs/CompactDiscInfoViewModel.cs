@@ -56,16 +56,16 @@ public sealed partial class CompactDiscInfoViewModel : ObservableObject
         MiscellaneousVisible = !string.IsNullOrEmpty(McnText) || IsrcList.Count > 0 || CdPmaVisible;
     }
 
-    public string? CdInformationText    { get; }
-    public string? CdTocText            { get; }
-    public string? CdFullTocText        { get; }
-    public string? CdSessionText        { get; }
-    public string? CdTextText           { get; }
-    public string? CdAtipText           { get; }
-    public string? McnText              { get; }
-    public List<TrackIsrc> IsrcList     { get; } = [];
-    public bool    CdPmaVisible         { get; }
-    public bool    MiscellaneousVisible { get; }
+    public string?         CdInformationText    { get; }
+    public string?         CdTocText            { get; }
+    public string?         CdFullTocText        { get; }
+    public string?         CdSessionText        { get; }
+    public string?         CdTextText           { get; }
+    public string?         CdAtipText           { get; }
+    public string?         McnText              { get; }
+    public List<TrackIsrc> IsrcList             { get; } = [];
+    public bool            CdPmaVisible         { get; }
+    public bool            MiscellaneousVisible { get; }
 
     public string CdInformationLabel     => Strings.Standard_Disc_Information;
     public string CdTocLabel             => "TOC";
