@@ -49,9 +49,8 @@ public static class ExtendedCSD
         {
             sb.AppendFormat(Localization.Max_context_ID_is_0, response[496] & 0x0F).AppendLine();
             sb.AppendFormat(Localization.Large_unit_maximum_multiplier_is_0, (response[496] >> 4 & 0x07) + 1).AppendLine();
+            sb.AppendFormat(Localization.Large_unit_size_is_0_MiB, response[495] + 1).AppendLine();
         }
-
-        sb.AppendFormat(Localization.Large_unit_size_is_0_MiB, response[495] + 1).AppendLine();
 
         if((response[494] & 0x01) != 0) sb.AppendLine(Localization.Device_supports_non_persistent_extended_partitions);
 
