@@ -82,6 +82,7 @@ public class BdSdTests
         new Window { Content = view }.Show();
 
         Assert.Contains("Disc is a BD-ROM 120mm version 1", vm.BlurayDiscInformationText);
+        Assert.Contains("Disc has 2 layers", vm.BlurayDiscInformationText);
         Assert.Contains("A5 A5", vm.BlurayBurstCuttingAreaText);
         Assert.Contains("DDS has been updated 7 times", vm.BlurayDdsText);
         Assert.Contains("Disc comes in a cartridge", vm.BlurayCartridgeStatusText);
@@ -219,15 +220,17 @@ public class BdSdTests
     }
 
     [Fact]
-    public void Disc_information_gives_each_unit_s_disc_size_and_layers()
+    public void Disc_information_of_a_recordable_gives_its_disc_size_layers_and_manufacturer()
     {
-        string text = Fentelin.Decoders.Bluray.DI.Prettify(DiscInformation("BDO", 0x01, 0x20));
-        Assert.Contains("120mm", text);
-        Assert.Contains("Disc has 2 layers", text);
+        // Two 112-byte units, the second one of the other layer.
+        byte[] unit = DiscInformation("BDR", 0x42, 0x10, "CMCMAG");
+        byte[] both = [.. unit, .. unit[4..]];
+        both[4 + 112 + 12] = 0x20;
 
-        text = Fentelin.Decoders.Bluray.DI.Prettify(DiscInformation("BDR", 0x42, 0x10, "CMCMAG"));
+        string text = Fentelin.Decoders.Bluray.DI.Prettify(both);
         Assert.Contains("Disc is a BD-R 80mm version 2", text);
         Assert.Contains("Disc has 1 layers", text);
+        Assert.Contains("Disc has 2 layers", text);
         Assert.Contains("Disc manufacturer is CMCMAG", text);
 
         byte[] noUnit = DiscInformation("BDO", 0x01, 0x20);
