@@ -179,8 +179,7 @@ public class BdSdTests
         Assert.True(vm.DecodedVisible);
 
         vm.SelectedTag = vm.TagsList.Single(t => t.Tag == MediaTagType.BdRawDfl);
-        Assert.StartsWith("00000000  44 4C 00 01", vm.HexViewText);
-        Assert.EndsWith("DL..\n", vm.HexViewText!.ReplaceLineEndings("\n"));
+        Assert.Equal("00000000  44 4C 00 01", vm.HexViewText!.TrimEnd());
         Assert.False(vm.DecodedVisible);
         Assert.Null(DecodeMediaTagsViewModel.Decode(MediaTagType.SdCsd, SdCsdV2[..15]));
     }

@@ -76,21 +76,17 @@ public sealed partial class DecodeMediaTagsViewModel : ObservableObject
         _ => null
     };
 
-    /// <summary>Offset, 16 bytes in hex and their printable characters, one line each.</summary>
+    /// <summary>Offset and 16 bytes in hex, one line each (the window is too narrow for more).</summary>
     static string Hex(byte[] data)
     {
         var sb = new StringBuilder();
 
         for(int offset = 0; offset < data.Length; offset += 16)
         {
-            int count = Math.Min(16, data.Length - offset);
-            sb.Append($"{offset:X8}  ");
+            sb.Append($"{offset:X8} ");
 
-            for(int i = 0; i < 16; i++)
-                sb.Append(i < count ? $"{data[offset + i]:X2} " : "   ");
-
-            for(int i = 0; i < count; i++)
-                sb.Append(data[offset + i] is >= 0x20 and < 0x7F ? (char)data[offset + i] : '.');
+            for(int i = offset; i < Math.Min(offset + 16, data.Length); i++)
+                sb.Append($" {data[i]:X2}");
 
             sb.AppendLine();
         }
