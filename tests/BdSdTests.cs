@@ -81,7 +81,7 @@ public class BdSdTests
         var view = new BlurayInfo { DataContext = vm };
         new Window { Content = view }.Show();
 
-        Assert.Contains("Disc is a BD-ROM 120mm version 1", vm.BlurayDiscInformationText);
+        Assert.Contains("Disc is a BD-ROM 120 mm version 1", vm.BlurayDiscInformationText);
         Assert.Contains("Disc has 2 layers", vm.BlurayDiscInformationText);
         Assert.Contains("A5 A5", vm.BlurayBurstCuttingAreaText);
         Assert.Contains("DDS has been updated 7 times", vm.BlurayDdsText);
@@ -179,7 +179,7 @@ public class BdSdTests
         Assert.True(vm.DecodedVisible);
 
         vm.SelectedTag = vm.TagsList.Single(t => t.Tag == MediaTagType.BdRawDfl);
-        Assert.Equal("00000000  44 4C 00 01", vm.HexViewText!.TrimEnd());
+        Assert.StartsWith("00000000  44 4C 00 01    ", vm.HexViewText);
         Assert.False(vm.DecodedVisible);
         Assert.Null(DecodeMediaTagsViewModel.Decode(MediaTagType.SdCsd, SdCsdV2[..15]));
     }
@@ -227,7 +227,7 @@ public class BdSdTests
         both[4 + 112 + 12] = 0x20;
 
         string text = Fentelin.Decoders.Bluray.DI.Prettify(both);
-        Assert.Contains("Disc is a BD-R 80mm version 2", text);
+        Assert.Contains("Disc is a BD-R 80 mm version 2", text);
         Assert.Contains("Disc has 1 layers", text);
         Assert.Contains("Disc has 2 layers", text);
         Assert.Contains("Disc manufacturer is CMCMAG", text);

@@ -47,7 +47,7 @@ public sealed partial class DecodeMediaTagsViewModel : ObservableObject
 
     partial void OnSelectedTagChanged(MediaTagItem? value)
     {
-        HexViewText    = value is null ? null : Hex(value.Data);
+        HexViewText    = value is null ? null : HexDump.Print(value.Data);
         DecodedText    = value is null ? null : Decode(value.Tag, value.Data);
         DecodedVisible = !string.IsNullOrEmpty(DecodedText);
 
@@ -72,25 +72,28 @@ public sealed partial class DecodeMediaTagsViewModel : ObservableObject
         MediaTagType.MmcCsd            => Mmc.CSD.Prettify(data),
         MediaTagType.MmcOcr            => Mmc.OCR.Prettify(data),
         MediaTagType.MmcExtendedCsd    => Mmc.ExtendedCSD.Prettify(data),
-        // The lead adds here the ATA, SCSI, PCMCIA, CD, DVD and Xbox decoders when merging.
+        MediaTagType.AtaIdentify or MediaTagType.AtapiIdentify => Decoders.ATA.Identify.Prettify(data),
+        MediaTagType.ScsiInquiry => Decoders.SCSI.Inquiry.Prettify(data),
+        MediaTagType.ScsiModeSense6 => Decoders.SCSI.Modes.PrettifyModeSense6(data),
+        MediaTagType.ScsiModeSense10 => Decoders.SCSI.Modes.PrettifyModeSense10(data),
+        MediaTagType.ScsiEvpd => string.Join(Environment.NewLine,
+                                             Decoders.SCSI.EVPD.GetPages(data).Select(Decoders.SCSI.EVPD.Prettify)),
+        MediaTagType.MmcConfiguration => Features.Prettify(data),
+        MediaTagType.PcmciaCis => Decoders.PCMCIA.CIS.Prettify(data),
+        MediaTagType.CdDiscInformation => Decoders.CD.DiscInformation.Prettify(data),
+        MediaTagType.CdToc => Decoders.CD.TOC.Prettify(data),
+        MediaTagType.CdFullToc => Decoders.CD.FullTOC.Prettify(data),
+        MediaTagType.CdSessionInfo => Decoders.CD.Session.Prettify(data),
+        MediaTagType.CdText => Decoders.CD.CDTextOnLeadIn.Prettify(data),
+        MediaTagType.CdAtip => Decoders.CD.ATIP.Prettify(data),
+        MediaTagType.CdPma => Decoders.CD.PMA.Prettify(data),
+        MediaTagType.DvdPfi or MediaTagType.XboxPfi => Decoders.DVD.PFI.Prettify(data),
+        MediaTagType.DvdCmi => Decoders.DVD.CSS_CPRM.Prettify(data),
+        MediaTagType.DvdRamDds => Decoders.DVD.DDS.Prettify(data),
+        MediaTagType.DvdRamCartridgeStatus => Decoders.DVD.Cartridge.Prettify(data),
+        MediaTagType.DvdRamSpareArea => Decoders.DVD.Spare.Prettify(data),
+        MediaTagType.XboxDmi => Decoders.Xbox.DMI.Prettify(data),
+        MediaTagType.XboxSecuritySector => Decoders.Xbox.SS.Prettify(data),
         _ => null
     };
-
-    /// <summary>Offset and 16 bytes in hex, one line each (the window is too narrow for more).</summary>
-    static string Hex(byte[] data)
-    {
-        var sb = new StringBuilder();
-
-        for(int offset = 0; offset < data.Length; offset += 16)
-        {
-            sb.Append($"{offset:X8} ");
-
-            for(int i = offset; i < Math.Min(offset + 16, data.Length); i++)
-                sb.Append($" {data[i]:X2}");
-
-            sb.AppendLine();
-        }
-
-        return sb.ToString();
-    }
 }
