@@ -6,8 +6,13 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
 using System.Threading.Tasks;
+using System.Windows.Input;
+using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Headless.XUnit;
+using Avalonia.Threading;
+using Avalonia.VisualTree;
+using CommunityToolkit.Mvvm.Input;
 using Fentelin.Gui.Core;
 using Fentelin.Gui.ViewModels.Windows;
 using Fentelin.Gui.Views.Windows;
@@ -218,5 +223,58 @@ public class ChecksTests
         Assert.Equal(md5, Md5Of(json.RootElement));
         Assert.Equal(md5, Md5Of(json.RootElement.GetProperty("Tracks")[0]));
         Assert.Equal("DvdPfi", json.RootElement.GetProperty("MediaTags")[0].GetProperty("Type").GetString());
+    }
+
+    [AvaloniaFact]
+    public async Task Sidecar_shows_why_it_cant_write_and_stops_when_its_window_closes()
+    {
+        var image = Open("disc.iso", Noise(3000 * 2048), out string path);
+        var view  = new ImageSidecar();
+        var vm    = new ImageSidecarViewModel(image, path, view)
+        {
+            DestinationText = Path.Combine(Path.GetDirectoryName(path)!, "missing", "disc.json")
+        };
+        view.DataContext = vm;
+        view.Show();
+
+        await vm.StartCommand.ExecuteAsync(null);
+
+        Assert.Contains("missing", vm.StatusText);
+        Assert.True(vm.StartVisible);
+
+        vm.DestinationText = path + ".json";
+        Task run = vm.StartCommand.ExecuteAsync(null);
+        view.Close();
+        await run;
+
+        Assert.Equal("Stopped.", vm.StatusText);
+        Assert.False(File.Exists(vm.DestinationText));
+    }
+
+    [AvaloniaFact]
+    public async Task Checksum_and_verify_results_and_buttons_scroll_into_a_short_window()
+    {
+        var checksum = new ImageChecksum { Height = 300 };
+        var sums     = new ImageChecksumViewModel(Open("disc.iso", new byte[2048], out _), checksum);
+        checksum.DataContext = sums;
+        // One good sector and 19 without sync: 19 unknown LBAs listed.
+        var verify = new ImageVerify { Height = 300 };
+        var check  = new ImageVerifyViewModel(Open("disc.bin", [..Mode1Sector(0x41), ..new byte[19 * 2352]], out _),
+                                              verify);
+        verify.DataContext = check;
+
+        foreach((Window window, IAsyncRelayCommand start, ICommand close) in new (Window, IAsyncRelayCommand, ICommand)[]
+                { (checksum, sums.StartCommand, sums.CloseCommand), (verify, check.StartCommand, check.CloseCommand) })
+        {
+            window.Show();
+            await start.ExecuteAsync(null);
+            Dispatcher.UIThread.RunJobs();
+
+            Button button = window.GetVisualDescendants().OfType<Button>().Single(b => b.Command == close);
+            button.BringIntoView();
+            window.UpdateLayout();
+
+            Assert.InRange(button.TranslatePoint(new Point(0, button.Bounds.Height), window)!.Value.Y, 1, 300);
+        }
     }
 }

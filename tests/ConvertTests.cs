@@ -2,7 +2,10 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using Avalonia;
+using Avalonia.Controls;
 using Avalonia.Headless.XUnit;
+using Avalonia.VisualTree;
 using Fentelin.Gui.Core;
 using Fentelin.Gui.ViewModels.Windows;
 using Fentelin.Gui.Views.Windows;
@@ -81,5 +84,35 @@ public class ConvertTests
 
         Assert.Equal("Conversion done.", vm.ProgressText);
         Assert.Equal(data, File.ReadAllBytes(destination));
+    }
+
+    [AvaloniaFact]
+    public async Task Start_scrolls_into_a_short_window_and_closing_stops_the_conversion()
+    {
+        string path = Path.Combine(Directory.CreateTempSubdirectory("fentelin-convert").FullName, "big.img");
+        File.WriteAllBytes(path, new byte[40000 * 512]);
+        var filter = new PlainFileFilter();
+        filter.Open(path);
+        IMediaImage image = PluginRegistry.IdentifyImage(filter)!;
+        Assert.True(image.Open(filter));
+        var window = new ImageConvert { Height = 300 };
+        var vm     = new ImageConvertViewModel(image, path, window);
+        window.DataContext = vm;
+        window.Show();
+
+        Button start = window.GetVisualDescendants().OfType<Button>().Single(b => b.Command == vm.StartCommand);
+        start.BringIntoView();
+        window.UpdateLayout();
+
+        Assert.InRange(start.TranslatePoint(new Point(0, start.Bounds.Height), window)!.Value.Y, 1, 300);
+
+        vm.SelectedPlugin  = vm.PluginsList[0];
+        vm.SectorsValue    = 1;
+        vm.DestinationText = path + ".copy.img";
+        Task run = vm.StartCommand.ExecuteAsync(null);
+        window.Close();
+        await run;
+
+        Assert.Equal("Conversion stopped.", vm.ProgressText);
     }
 }

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using Avalonia.Controls;
 using Avalonia.Headless.XUnit;
+using Avalonia.VisualTree;
 using Fentelin.Gui.Core;
 using Fentelin.Gui.ViewModels.Panels;
 using Fentelin.Gui.ViewModels.Windows;
@@ -64,13 +65,21 @@ public class ImageTests
     [AvaloniaFact]
     public void View_sectors_shows_the_chosen_sector_in_hex()
     {
-        var vm = new ViewSectorViewModel(Open(WriteImage("disk.img", 4, 512)));
-        new ViewSector { DataContext = vm }.Show();
+        var vm     = new ViewSectorViewModel(Open(WriteImage("disk.img", 4, 512)));
+        var window = new ViewSector { DataContext = vm };
+        window.Show();
 
         vm.SectorNumber = 2;
 
         Assert.StartsWith("00000000  02 03 04 05", vm.PrintHexText);
         Assert.Equal(32, vm.PrintHexText.Split('\n', StringSplitOptions.RemoveEmptyEntries).Length);
+
+        // An emptied box is no error, and the sector stays shown.
+        NumericUpDown box = window.GetVisualDescendants().OfType<NumericUpDown>().Single();
+        box.Value = null;
+
+        Assert.False(DataValidationErrors.GetHasErrors(box));
+        Assert.StartsWith("00000000  02 03 04 05", vm.PrintHexText);
     }
 
     [Theory]

@@ -1,4 +1,6 @@
+using Avalonia.Controls;
 using Avalonia.Markup.Xaml;
+using Fentelin.Gui.ViewModels.Windows;
 
 namespace Fentelin.Gui.Views.Panels
 {
@@ -17,8 +19,18 @@ namespace Fentelin.Gui.Views.Windows
 
     public sealed partial class ImageConvert
     {
-        /// <summary>Builds the window in code; its DataContext comes from the opener.</summary>
-        public ImageConvert() => PopulateWindow(null!, this);
+        /// <summary>
+        /// Builds the window in code, in a scroll viewer so that Start and Close stay within reach; its
+        /// DataContext comes from the opener. Closing stops the conversion.
+        /// </summary>
+        public ImageConvert()
+        {
+            PopulateWindow(null!, this);
+            object? content = Content;
+            Content = null;
+            Content = new ScrollViewer { Content = content };
+            Closing += (_, _) => (DataContext as ImageConvertViewModel)?.Stop();
+        }
     }
 }
 

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Text.Encodings.Web;
@@ -72,6 +73,7 @@ public sealed partial class ImageSidecarViewModel : ObservableObject
         string destination = DestinationText;
         ulong  total       = _image.Info.Sectors;
         var    cancel      = new CancellationTokenSource();
+        string? error     = null;
         _cancel = cancel;
 
         DestinationEnabled = false;
@@ -124,16 +126,25 @@ public sealed partial class ImageSidecarViewModel : ObservableObject
                 })
             };
 
-            File.WriteAllText(destination, JsonSerializer.Serialize(sidecar, new JsonSerializerOptions
+            try
             {
-                WriteIndented = true,
-                Encoder       = JavaScriptEncoder.UnsafeRelaxedJsonEscaping
-            }));
+                File.WriteAllText(destination, JsonSerializer.Serialize(sidecar, new JsonSerializerOptions
+                {
+                    WriteIndented = true,
+                    Encoder       = JavaScriptEncoder.UnsafeRelaxedJsonEscaping
+                }));
+            }
+            catch(Exception e) when(e is IOException or UnauthorizedAccessException)
+            {
+                error = e.Message;
+
+                return false;
+            }
 
             return true;
         });
 
-        StatusText         = written ? "Sidecar written to " + destination : "Stopped.";
+        StatusText         = written ? "Sidecar written to " + destination : error ?? "Stopped.";
         Progress1Visible   = false;
         StopVisible        = false;
         CloseVisible       = true;

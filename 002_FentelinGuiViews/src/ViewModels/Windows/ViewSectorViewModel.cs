@@ -11,8 +11,9 @@ public sealed partial class ViewSectorViewModel : ObservableObject
     [ObservableProperty]
     string _printHexText = "";
 
+    /// <summary>Null while the box is empty; the last sector stays shown.</summary>
     [ObservableProperty]
-    decimal _sectorNumber;
+    decimal? _sectorNumber;
 
     public ViewSectorViewModel(IMediaImage image)
     {
@@ -25,6 +26,8 @@ public sealed partial class ViewSectorViewModel : ObservableObject
     public decimal MaximumSector    => _image.Info.Sectors - 1;
     public string  TotalSectorsText => $"of {_image.Info.Sectors}";
 
-    partial void OnSectorNumberChanged(decimal value) =>
-        PrintHexText = HexDump.Print(_image.ReadSector((ulong)value));
+    partial void OnSectorNumberChanged(decimal? value)
+    {
+        if(value is {} sector) PrintHexText = HexDump.Print(_image.ReadSector((ulong)sector));
+    }
 }
