@@ -214,7 +214,7 @@ public sealed partial class ImageInfoViewModel
     public string DriveInformationLabel   => "Drive information";
     public string ReadableMediaTagsLabel  => "Readable media tags";
     public string ReadableSectorTagsLabel => "Readable sector tags";
-    public string TagLabel                => "Readable media tags";
+    public string TagLabel                => "Tag";
     public string SessionsLabel           => "Sessions";
     public string SessionLabel            => Localization.Core.Title_Session;
     public string FirstTrackLabel         => Localization.Core.Title_First_track;
