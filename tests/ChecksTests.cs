@@ -263,8 +263,11 @@ public class ChecksTests
                                               verify);
         verify.DataContext = check;
 
-        foreach((Window window, IAsyncRelayCommand start, ICommand close) in new (Window, IAsyncRelayCommand, ICommand)[]
-                { (checksum, sums.StartCommand, sums.CloseCommand), (verify, check.StartCommand, check.CloseCommand) })
+        foreach((Window window, IAsyncRelayCommand start, ICommand close) in
+                new (Window, IAsyncRelayCommand, ICommand)[]
+                {
+                    (checksum, sums.StartCommand, sums.CloseCommand), (verify, check.StartCommand, check.CloseCommand)
+                })
         {
             window.Show();
             await start.ExecuteAsync(null);
