@@ -47,18 +47,18 @@ public sealed partial class SubdirectoryViewModel : ObservableObject
     [RelayCommand]
     async Task ExtractFiles()
     {
-        IReadOnlyList<IStorageFolder> folders =
-            await _view.StorageProvider.OpenFolderPickerAsync(new FolderPickerOpenOptions { Title = "Extract to" });
-
-        string? folder = folders.Count == 1 ? folders[0].TryGetLocalPath() : null;
-
-        if(folder is null) return;
-
         try
         {
-            await ExtractTo(folder);
+            IReadOnlyList<IStorageFolder> folders =
+                await _view.StorageProvider.OpenFolderPickerAsync(new FolderPickerOpenOptions { Title = "Extract to" });
+
+            string? folder = folders.Count == 1 ? folders[0].TryGetLocalPath() : null;
+
+            if(folder != null) await ExtractTo(folder);
         }
-        catch(Exception e) when(e is IOException or UnauthorizedAccessException)
+
+        // The picker throws ArgumentException for a folder typed into it that doesn't exist.
+        catch(Exception e) when(e is IOException or UnauthorizedAccessException or ArgumentException)
         {
             await FileDialogs.ShowMessage(_view, e.Message);
         }
