@@ -71,4 +71,19 @@ public class SettingsTests
         Assert.False(vm.GdprVisible);
         Assert.Equal(1, vm.TabControlSelectedIndex);
     }
+
+    /// <summary>Three of the kinds lie below the dialog's fold: switching statistics back on must not leave them off.</summary>
+    [AvaloniaFact]
+    public void Statistics_switched_back_on_gather_every_kind()
+    {
+        Settings.Settings.Current = new DicSettings { GdprCompliance = Settings.Settings.GdprLevel };
+
+        (_, SettingsViewModel vm) = Open(false);
+        Assert.False(vm.SaveStatsChecked);
+        vm.SaveStatsChecked = true;
+        vm.SaveCommand.Execute(null);
+
+        Assert.True(Settings.Settings.Current.Stats is
+                        { CommandStats: true, MediaStats: true, PartitionStats: true, VerifyStats: true });
+    }
 }

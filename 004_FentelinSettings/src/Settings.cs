@@ -49,7 +49,8 @@ public static class Settings
         File.WriteAllText(SettingsPath, JsonSerializer.Serialize(Current, SettingsContext.Default.DicSettings));
     }
 
-    static DicSettings Defaults() => new()
+    /// <summary>The settings of a first run.</summary>
+    public static DicSettings Defaults() => new()
     {
         Stats = new StatsSettings
         {

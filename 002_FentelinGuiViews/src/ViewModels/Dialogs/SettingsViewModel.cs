@@ -39,9 +39,10 @@ public sealed partial class SettingsViewModel : ObservableObject
         SaveReportsGloballyChecked = settings.SaveReportsGlobally;
         ShareReportsChecked        = settings.ShareReports;
 
-        if(settings.Stats is not {} stats) return;
+        // With statistics off, ticking "Save statistics" again offers every kind ticked, as the first run does.
+        StatsSettings stats = settings.Stats ?? Settings.Settings.Defaults().Stats!;
 
-        SaveStatsChecked       = true;
+        SaveStatsChecked       = settings.Stats != null;
         ShareStatsChecked      = stats.ShareStats;
         CommandStatsChecked    = stats.CommandStats;
         DeviceStatsChecked     = stats.DeviceStats;
