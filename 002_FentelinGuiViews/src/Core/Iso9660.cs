@@ -24,11 +24,11 @@ public sealed class Iso9660 : IReadOnlyFilesystem
     public string Version => "1.0";
     public string Author  => "Fentelin developers";
 
-    public bool Identify(IMediaImage image, Partition partition) => ReadPrimaryDescriptor(image, partition) != null;
+    public bool Identify(IMediaImage image, Partition partition) => ReadDescriptor(image, partition, IsPrimary) != null;
 
     public VolumeInfo GetInformation(IMediaImage image, Partition partition, out string information)
     {
-        byte[] pvd = ReadPrimaryDescriptor(image, partition) ?? throw new InvalidDataException("Not an ISO 9660 volume.");
+        byte[] pvd = ReadDescriptor(image, partition, IsPrimary) ?? throw new InvalidDataException("Not an ISO 9660 volume.");
         using CDReader reader = Open(image, partition);
         var            text   = new StringBuilder();
         uint           blocks = BitConverter.ToUInt32(pvd, 80);
@@ -44,7 +44,10 @@ public sealed class Iso9660 : IReadOnlyFilesystem
             if(Text(pvd, offset, 37) is {} file)
                 text.AppendLine($"{label}: {file}");
 
-        text.AppendLine($"Names read from: {reader.ActiveVariant}");
+        // The reader tells Rock Ridge, but reports Joliet names as plain ISO 9660 ones.
+        text.AppendLine("Names read from: " + (reader.ActiveVariant == Iso9660Variant.RockRidge ? "RockRidge"
+                                                : ReadDescriptor(image, partition, IsJoliet) != null ? "Joliet"
+                                                : "Iso9660"));
 
         if(reader.HasBootImage)
             text.AppendLine($"El Torito boot image at byte {reader.BootImageStart}, emulation {reader.BootEmulation}, " +
@@ -122,8 +125,14 @@ public sealed class Iso9660 : IReadOnlyFilesystem
         return new CDReader(new ImageStream(image, partition.Start, partition.Length), true, true);
     }
 
-    /// <summary>The primary volume descriptor, found among the descriptors from block 16 on, or null.</summary>
-    static byte[]? ReadPrimaryDescriptor(IMediaImage image, Partition partition)
+    static bool IsPrimary(byte[] descriptor) => descriptor[0] == 1;
+
+    /// <summary>A supplementary volume descriptor with a Joliet escape sequence (%/@, %/C or %/E).</summary>
+    static bool IsJoliet(byte[] descriptor) =>
+        descriptor[0] == 2 && descriptor[88] == '%' && descriptor[89] == '/' && "@CE".Contains((char)descriptor[90]);
+
+    /// <summary>The first volume descriptor, from block 16 on, that is <paramref name="wanted" />, or null.</summary>
+    static byte[]? ReadDescriptor(IMediaImage image, Partition partition, Func<byte[], bool> wanted)
     {
         using var stream     = new ImageStream(image, partition.Start, partition.Length);
         var       descriptor = new byte[BlockSize];
@@ -135,7 +144,7 @@ public sealed class Iso9660 : IReadOnlyFilesystem
 
             if(Encoding.ASCII.GetString(descriptor, 1, 5) != "CD001" || descriptor[0] == 255) return null;
 
-            if(descriptor[0] == 1) return descriptor;
+            if(wanted(descriptor)) return descriptor;
         }
 
         return null;
