@@ -87,13 +87,23 @@ public sealed class ScanStatisticsTests
         Assert.Equal(string.Format(Core._0_sectors_could_not_be_read, 1), vm.UnreadableSectors);
     }
 
-    [AvaloniaFact]
-    public async Task Stop_ends_the_scan_early()
+    [AvaloniaTheory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public async Task Stop_or_closing_the_window_ends_the_scan_early(bool close)
     {
-        MediaScanViewModel vm = ScanWindow(DeviceFile(64L * 1024 * 1024));
+        var window = new MediaScan();
+        var vm     = new MediaScanViewModel(DeviceFile(64L * 1024 * 1024), window);
+        window.DataContext = vm;
+        window.Show();
 
         Task scan = vm.StartCommand.ExecuteAsync(null);
-        vm.StopCommand.Execute(null);
+
+        if(close)
+            window.Close();
+        else
+            vm.StopCommand.Execute(null);
+
         await scan;
 
         Assert.True(Counted(vm) < 131072UL);
