@@ -118,7 +118,8 @@ public sealed class ScanStatisticsTests
 
         try
         {
-            AppSettings.Current.Stats = AllOn();
+            AppSettings.Current.Stats          = AllOn();
+            AppSettings.Current.GdprCompliance = AppSettings.GdprLevel;
 
             string image = Path.ChangeExtension(Path.GetTempFileName(), ".iso");
             File.WriteAllBytes(image, new byte[16 * 2048]);
@@ -154,7 +155,12 @@ public sealed class ScanStatisticsTests
 
         try
         {
-            AppSettings.Current.Stats = AllOn();
+            AppSettings.Current.Stats          = AllOn();
+            AppSettings.Current.GdprCompliance = 0;
+            Statistics.AddCommand("checksum");
+            Statistics.AddMedia(MediaType.CDROM, false);
+
+            AppSettings.Current.GdprCompliance = AppSettings.GdprLevel;
             Statistics.AddCommand("verify");
 
             AppSettings.Current.Stats = null;
@@ -176,6 +182,7 @@ public sealed class ScanStatisticsTests
             StatisticsViewModel vm = Dialog();
 
             Assert.Equal("You have called the verify command 1 times", vm.VerifyText);
+            Assert.False(vm.ChecksumVisible);
             Assert.False(vm.FiltersVisible);
             Assert.Empty(vm.Filters);
             Assert.Equal(("MBR", 1UL), (vm.Partitions.Single().Name, vm.Partitions.Single().Count));

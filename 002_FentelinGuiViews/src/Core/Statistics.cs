@@ -74,7 +74,8 @@ public static class Statistics
         }
     }
 
-    static StatsSettings? Switches => AppSettings.Current.Stats;
+    /// <summary>The statistics switches; none before the user has given consent.</summary>
+    static StatsSettings? Switches => AppSettings.NeedsConsent ? null : AppSettings.Current.Stats;
 
     static void Count(Dictionary<string, ulong> counts, string name) =>
         counts[name] = counts.GetValueOrDefault(name) + 1;

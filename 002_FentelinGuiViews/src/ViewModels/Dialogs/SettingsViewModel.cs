@@ -64,16 +64,14 @@ public sealed partial class SettingsViewModel : ObservableObject
     public string GdprText3   => "You can change these choices at any time from the Settings menu.";
     public string ReportsLabel => "Reports";
 
-    public string ReportsGloballyText =>
-        "Device reports can be saved in a folder of this computer for everyone, not only in the folder the program runs from.";
+    public string ReportsGloballyText => "Device reports can be saved in a folder of this computer for every user.";
 
     public string SaveReportsGloballyText => "Save reports globally";
     public string ReportsText             => "Device reports can be shared to help others use their devices.";
     public string ShareReportsText        => "Share your device reports";
     public string StatisticsLabel         => "Statistics";
 
-    public string StatisticsText =>
-        "The program can record which commands, filesystems, partitions, images, filters, devices and media you use.";
+    public string StatisticsText => "The program can record what you use it for: commands, images, media and more.";
 
     public string SaveStatsText       => "Save statistics";
     public string ShareStatsText      => "Share your statistics anonymously";
