@@ -178,9 +178,13 @@ public class BdSdTests
         Assert.Contains("Device has 7.4 GiB", vm.DecodedText);
         Assert.True(vm.DecodedVisible);
 
-        vm.SelectedTag = vm.TagsList.Single(t => t.Tag == MediaTagType.BdRawDfl);
+        // Left on the decoded tab, a tag without decoding brings the hex view back.
+        var tabs = window.GetVisualDescendants().OfType<TabControl>().Single();
+        tabs.SelectedIndex = 1;
+        vm.SelectedTag     = vm.TagsList.Single(t => t.Tag == MediaTagType.BdRawDfl);
         Assert.StartsWith("00000000  44 4C 00 01    ", vm.HexViewText);
         Assert.False(vm.DecodedVisible);
+        Assert.Equal(0, tabs.SelectedIndex);
         Assert.Null(DecodeMediaTagsViewModel.Decode(MediaTagType.SdCsd, SdCsdV2[..15]));
     }
 
@@ -201,6 +205,11 @@ public class BdSdTests
         Assert.Contains("Register version 1.2", text);
         Assert.Contains("Device has 1048576 blocks", text);
         Assert.Contains("Device has 1 GiB", text);
+
+        // TRAN_SPEED 32h: 25 MHz on SecureDigital, 26 MHz on MultiMediaCard.
+        Assert.Contains("Device's clock frequency is 25 MHz", Sd.CSD.Prettify(SdCsdV2));
+        mmc[3] = 0x32;
+        Assert.Contains("Device's clock frequency is 26 MHz", Mmc.CSD.Prettify(mmc));
 
         mmc[6] = 0x03;
         mmc[7] = 0xFF;

@@ -12,6 +12,10 @@ public static class CSD
     static readonly double[] Multipliers =
         [0, 1.0, 1.2, 1.3, 1.5, 2.0, 2.5, 3.0, 3.5, 4.0, 4.5, 5.0, 5.5, 6.0, 7.0, 8.0];
 
+    /// <summary>A MultiMediaCard's TRAN_SPEED multipliers, which give 26 and 52 MHz where SecureDigital's give 25 and 50.</summary>
+    static readonly double[] MmcRateMultipliers =
+        [0, 1.0, 1.2, 1.3, 1.5, 2.0, 2.6, 3.0, 3.5, 4.0, 4.5, 5.2, 5.5, 6.0, 7.0, 8.0];
+
     public static string Prettify(byte[] response)
     {
         if(response is not { Length: 16 }) return null;
@@ -27,7 +31,7 @@ public static class CSD
             _ => Localization.Register_version_is_defined_in_Extended_Device_Specific_Data_Register
         });
 
-        AccessAndSpeed(sb, response);
+        AccessAndSpeed(sb, response, MmcRateMultipliers);
 
         int readBlockLength = response[5] & 0x0F;
 
@@ -82,9 +86,11 @@ public static class CSD
     /// <summary>C_SIZE_MULT, bits 49-47.</summary>
     internal static int SizeMultiplier(byte[] csd) => (csd[9] & 0x03) << 1 | csd[10] >> 7;
 
-    /// <summary>TAAC (bits 119-112) and TRAN_SPEED (bits 103-96).</summary>
-    internal static void AccessAndSpeed(StringBuilder sb, byte[] csd)
+    /// <summary>TAAC (bits 119-112) and TRAN_SPEED (bits 103-96), the latter by <paramref name="rates" /> when given.</summary>
+    internal static void AccessAndSpeed(StringBuilder sb, byte[] csd, double[] rates = null)
     {
+        rates ??= Multipliers;
+
         int timeUnit = csd[1] & 0x07;
 
         sb.AppendFormat(Localization.Asynchronous_data_access_time_is_0_1,
@@ -95,11 +101,11 @@ public static class CSD
         int rateUnit = csd[3] & 0x07;
 
         if(rateUnit > 3)
-            sb.AppendFormat(Localization.Device_s_clock_frequency_0_1, Multipliers[csd[3] >> 3 & 0x0F],
+            sb.AppendFormat(Localization.Device_s_clock_frequency_0_1, rates[csd[3] >> 3 & 0x0F],
                             Localization.unit_unknown).AppendLine();
         else
             sb.AppendFormat(Localization.Device_s_clock_frequency_0_1,
-                            Math.Round(Multipliers[csd[3] >> 3 & 0x0F] * Math.Pow(10, rateUnit - 1), 3),
+                            Math.Round(rates[csd[3] >> 3 & 0x0F] * Math.Pow(10, rateUnit - 1), 3),
                             Localization.unit_MHz).
                AppendLine();
     }

@@ -38,6 +38,10 @@ public sealed partial class DecodeMediaTagsViewModel : ObservableObject
     [ObservableProperty]
     bool _decodedVisible;
 
+    /// <summary>The shown tab: back to the hex view when the chosen tag has no decoded text to show.</summary>
+    [ObservableProperty]
+    int _selectedTabIndex;
+
     public string Title        => "Decode media tags";
     public string TagLabel     => "Media tag";
     public string HexViewLabel => "Hex view";
@@ -50,6 +54,8 @@ public sealed partial class DecodeMediaTagsViewModel : ObservableObject
         HexViewText    = value is null ? null : HexDump.Print(value.Data);
         DecodedText    = value is null ? null : Decode(value.Tag, value.Data);
         DecodedVisible = !string.IsNullOrEmpty(DecodedText);
+
+        if(!DecodedVisible) SelectedTabIndex = 0;
 
         if(DecodedVisible) Statistics.AddCommand("decode");
     }
