@@ -163,7 +163,8 @@ public class BdSdTests
         IMediaImage image = OpenImage(new Dictionary<MediaTagType, byte[]>
         {
             [MediaTagType.SdCsd]    = SdCsdV2,
-            [MediaTagType.BdRawDfl] = [0x44, 0x4C, 0x00, 0x01]
+            [MediaTagType.BdRawDfl] = [0x44, 0x4C, 0x00, 0x01],
+            [MediaTagType.BdPac]    = new byte[2048]
         });
 
         var window = new DecodeMediaTags();
@@ -171,7 +172,13 @@ public class BdSdTests
         window.DataContext = vm;
         window.Show();
 
-        Assert.Equal(["BdRawDfl", "SdCsd"], vm.TagsList.Select(t => t.Name).Order());
+        Assert.Equal(["BdPac", "BdRawDfl", "SdCsd"], vm.TagsList.Select(t => t.Name).Order());
+
+        // A long dump scrolls inside the window instead of running out of it.
+        vm.SelectedTag = vm.TagsList.Single(t => t.Tag == MediaTagType.BdPac);
+        window.UpdateLayout();
+        TextBox hex = window.GetVisualDescendants().OfType<TextBox>().First(t => t.Parent is TabItem);
+        Assert.True(hex.Bounds.Height < window.ClientSize.Height);
 
         vm.SelectedTag = vm.TagsList.Single(t => t.Tag == MediaTagType.SdCsd);
         Assert.StartsWith("00000000  40 0E 00 32", vm.HexViewText);
