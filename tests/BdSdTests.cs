@@ -231,6 +231,8 @@ public class BdSdTests
 
         byte[] mmc = [0x15, 0x00, 0x00, 0x38, 0x47, 0x46, 0x42, 0x36, 0x4D, 0x10, 0, 0, 0, 1, 0x30, 0x01];
         Assert.Contains("Device manufactured month 3 of 1997", Mmc.CID.Prettify(mmc));
+        mmc[14] = 0x3D;
+        Assert.Contains("Device manufactured month 3 of 2010 or 2026", Mmc.CID.Prettify(mmc));
         Assert.Null(Mmc.CID.Prettify(mmc[..8]));
     }
 

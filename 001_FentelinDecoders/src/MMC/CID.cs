@@ -55,7 +55,7 @@ public static class CID
             10 => Localization._2007_or_2023,
             11 => Localization._2008_or_2024,
             12 => Localization._2009_or_2025,
-            _  => (1997 + year).ToString()
+            _  => $"{1997 + year} or {2013 + year}"
         };
 
         sb.AppendFormat(Localization.Device_manufactured_month_0_of_1, response[14] >> 4, years).AppendLine();
