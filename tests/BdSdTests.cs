@@ -163,7 +163,8 @@ public class BdSdTests
         IMediaImage image = OpenImage(new Dictionary<MediaTagType, byte[]>
         {
             [MediaTagType.SdCsd]    = SdCsdV2,
-            [MediaTagType.BdRawDfl] = [0x44, 0x4C, 0x00, 0x01]
+            [MediaTagType.BdRawDfl] = [0x44, 0x4C, 0x00, 0x01],
+            [MediaTagType.BdPac]    = new byte[2048]
         });
 
         var window = new DecodeMediaTags();
@@ -171,16 +172,26 @@ public class BdSdTests
         window.DataContext = vm;
         window.Show();
 
-        Assert.Equal(["BdRawDfl", "SdCsd"], vm.TagsList.Select(t => t.Name).Order());
+        Assert.Equal(["BdPac", "BdRawDfl", "SdCsd"], vm.TagsList.Select(t => t.Name).Order());
+
+        // A long dump scrolls inside the window instead of running out of it.
+        vm.SelectedTag = vm.TagsList.Single(t => t.Tag == MediaTagType.BdPac);
+        window.UpdateLayout();
+        TextBox hex = window.GetVisualDescendants().OfType<TextBox>().First(t => t.Parent is TabItem);
+        Assert.True(hex.Bounds.Height < window.ClientSize.Height);
 
         vm.SelectedTag = vm.TagsList.Single(t => t.Tag == MediaTagType.SdCsd);
         Assert.StartsWith("00000000  40 0E 00 32", vm.HexViewText);
         Assert.Contains("Device has 7.4 GiB", vm.DecodedText);
         Assert.True(vm.DecodedVisible);
 
-        vm.SelectedTag = vm.TagsList.Single(t => t.Tag == MediaTagType.BdRawDfl);
+        // Left on the decoded tab, a tag without decoding brings the hex view back.
+        var tabs = window.GetVisualDescendants().OfType<TabControl>().Single();
+        tabs.SelectedIndex = 1;
+        vm.SelectedTag     = vm.TagsList.Single(t => t.Tag == MediaTagType.BdRawDfl);
         Assert.StartsWith("00000000  44 4C 00 01    ", vm.HexViewText);
         Assert.False(vm.DecodedVisible);
+        Assert.Equal(0, tabs.SelectedIndex);
         Assert.Null(DecodeMediaTagsViewModel.Decode(MediaTagType.SdCsd, SdCsdV2[..15]));
     }
 
@@ -202,6 +213,11 @@ public class BdSdTests
         Assert.Contains("Device has 1048576 blocks", text);
         Assert.Contains("Device has 1 GiB", text);
 
+        // TRAN_SPEED 32h: 25 MHz on SecureDigital, 26 MHz on MultiMediaCard.
+        Assert.Contains("Device's clock frequency is 25 MHz", Sd.CSD.Prettify(SdCsdV2));
+        mmc[3] = 0x32;
+        Assert.Contains("Device's clock frequency is 26 MHz", Mmc.CSD.Prettify(mmc));
+
         mmc[6] = 0x03;
         mmc[7] = 0xFF;
         Assert.Contains("Device may be bigger than 2GiB", Mmc.CSD.Prettify(mmc));
@@ -215,6 +231,8 @@ public class BdSdTests
 
         byte[] mmc = [0x15, 0x00, 0x00, 0x38, 0x47, 0x46, 0x42, 0x36, 0x4D, 0x10, 0, 0, 0, 1, 0x30, 0x01];
         Assert.Contains("Device manufactured month 3 of 1997", Mmc.CID.Prettify(mmc));
+        mmc[14] = 0x3D;
+        Assert.Contains("Device manufactured month 3 of 2010 or 2026", Mmc.CID.Prettify(mmc));
         Assert.Null(Mmc.CID.Prettify(mmc[..8]));
     }
 
