@@ -1,5 +1,5 @@
+using System;
 using System.IO;
-using System.Text;
 using System.Threading.Tasks;
 using Avalonia;
 using Avalonia.Controls;
@@ -63,7 +63,7 @@ public static class FileDialogs
     {
         string? path = await SaveFilePath(view, "bin");
 
-        if(path != null) await File.WriteAllBytesAsync(path, data);
+        if(path != null) await Write(view, () => File.WriteAllBytesAsync(path, data));
     }
 
     /// <summary>Asks for a file and writes the text to it.</summary>
@@ -71,6 +71,19 @@ public static class FileDialogs
     {
         string? path = await SaveFilePath(view, "txt");
 
-        if(path != null) await File.WriteAllTextAsync(path, text, Encoding.UTF8);
+        if(path != null) await Write(view, () => File.WriteAllTextAsync(path, text));
+    }
+
+    /// <summary>Writes the file; a file that can't be written is told in a message.</summary>
+    static async Task Write(Window view, Func<Task> write)
+    {
+        try
+        {
+            await write();
+        }
+        catch(Exception e) when(e is IOException or UnauthorizedAccessException)
+        {
+            await ShowMessage(view, e.Message);
+        }
     }
 }
