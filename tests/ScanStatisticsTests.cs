@@ -113,7 +113,7 @@ public sealed class ScanStatisticsTests
     [AvaloniaFact]
     public void Statistics_dialog_shows_what_was_recorded()
     {
-        File.Delete(AppSettings.StatisticsPath);
+        if(File.Exists(AppSettings.StatisticsPath)) File.Delete(AppSettings.StatisticsPath);
         StatsSettings? saved = AppSettings.Current.Stats;
 
         try
@@ -150,7 +150,7 @@ public sealed class ScanStatisticsTests
     [AvaloniaFact]
     public void Statistics_off_record_nothing_and_a_switched_off_kind_stays_empty()
     {
-        File.Delete(AppSettings.StatisticsPath);
+        if(File.Exists(AppSettings.StatisticsPath)) File.Delete(AppSettings.StatisticsPath);
         StatsSettings? saved = AppSettings.Current.Stats;
 
         try
