@@ -40,7 +40,7 @@ public sealed class ScsiAtaTests : IDisposable
     static byte[] Ascii(string text) => Encoding.ASCII.GetBytes(text);
 
     [AvaloniaFact]
-    public void ScsiTabDecodesInquiryModePagesEvpdAndFeatures()
+    public void Scsi_tab_decodes_inquiry_mode_pages_EVPD_and_features()
     {
         // CD/DVD device, removable, SPC-3, command queuing.
         byte[] inquiry = [0x05, 0x80, 0x05, 0x02, 31, 0, 0, 0x02, ..Ascii("FENTELINTEST DRIVE      1.00")];
@@ -96,7 +96,7 @@ public sealed class ScsiAtaTests : IDisposable
     }
 
     [AvaloniaFact]
-    public void AtaTabDecodesIdentifyAndTellsAtaFromAtapi()
+    public void Ata_tab_decodes_IDENTIFY_and_tells_ATA_from_ATAPI()
     {
         var identify = new byte[512];
         byte[] model    = Ascii("FENTELIN DISK ");
@@ -128,7 +128,7 @@ public sealed class ScsiAtaTests : IDisposable
     }
 
     [AvaloniaFact]
-    public void PcmciaTabDecodesCisTuples()
+    public void Pcmcia_tab_decodes_CIS_tuples()
     {
         byte[] cis =
         [
@@ -151,7 +151,7 @@ public sealed class ScsiAtaTests : IDisposable
     }
 
     [Fact]
-    public void ModeSenseDecodesHeaderDescriptorsAndPartitionPage()
+    public void Mode_sense_decodes_header_descriptors_and_partition_page()
     {
         byte[] response =
         [
@@ -178,7 +178,7 @@ public sealed class ScsiAtaTests : IDisposable
     }
 
     [Fact]
-    public void DeviceIdentificationDecodesDesignators()
+    public void Device_identification_decodes_designators()
     {
         byte[] page =
         [
