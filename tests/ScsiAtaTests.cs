@@ -115,7 +115,7 @@ public sealed class ScsiAtaTests : IDisposable
         Assert.Equal("ATA IDENTIFY DEVICE", ata.AtaOrAtapiText);
         Assert.Contains("Model: FENTELIN DISK", ata.AtaIdentifyText);
         Assert.Contains("Write cache is supported and enabled", ata.AtaIdentifyText);
-        Assert.Contains("Look ahead read is supported" + Environment.NewLine, ata.AtaIdentifyText);
+        Assert.Contains("Look-ahead read is supported" + Environment.NewLine, ata.AtaIdentifyText);
         Assert.Contains("NCQ is supported", ata.AtaIdentifyText);
         Assert.False(ata.AtaMcptVisible);
 
@@ -175,6 +175,15 @@ public sealed class ScsiAtaTests : IDisposable
         Assert.Contains("Partition 0 is 100 megabytes long", text);
         Assert.Contains("Partition 1 runs for rest of medium", text);
         Assert.Equal(2, Modes.GetPages(response, false).Count);
+    }
+
+    [Fact]
+    public void Ata_identify_keeps_the_punctuation_of_its_texts()
+    {
+        var identify = new byte[512];
+        identify[69 * 2] = 0x04; // word 69 bit 2: the write cache is non-volatile
+
+        Assert.Contains("Device's write cache is non-volatile", Decoders.ATA.Identify.Prettify(identify));
     }
 
     [Fact]
