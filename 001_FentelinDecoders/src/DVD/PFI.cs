@@ -34,6 +34,15 @@ public static class PFI
                 sb.AppendLine(string.Format(Localization.Next_Border_In_first_sector_is_PSN_0,
                                             $"{Psn(response, 40):X}h"));
 
+                // Dual layer (ECMA-382/384): the copies of the RMD and PFI in the Extra Border Zone
+                if((response[6] & 0x60) == 0 || response.Length < 52) break;
+
+                sb.AppendLine(string.Format(Localization.Current_RMD_in_extra_Border_zone_starts_at_PSN_0,
+                                            $"{Psn(response, 44):X}h"));
+
+                sb.AppendLine(string.Format(Localization.PFI_in_extra_Border_zone_starts_at_PSN_0,
+                                            $"{Psn(response, 48):X}h"));
+
                 break;
             case 9 or 0xA or 0xD or 0xE when response.Length >= 35:
                 sb.AppendLine(string.Format(Localization.Disc_manufacturer_is_0, Ascii(response, 23, 8)));
@@ -88,6 +97,8 @@ public static class PFI
                               : Localization.Disc_is_a_Nintendo_Wii_Optical_Disc_WOD);
         else
             sb.AppendLine(string.Format(Localization.Disc_is_a_0_1_version_2, sizeText, name, version));
+
+        if(category is 7 or 0xB or 0xC) sb.AppendLine(string.Format(Localization.Disc_book_type_is_0, category));
 
         string conformance = (category, version) switch
         {

@@ -98,6 +98,7 @@ public sealed partial class DecodeMediaTagsViewModel : ObservableObject
         MediaTagType.DvdRamDds => Decoders.DVD.DDS.Prettify(data),
         MediaTagType.DvdRamCartridgeStatus => Decoders.DVD.Cartridge.Prettify(data),
         MediaTagType.DvdRamSpareArea => Decoders.DVD.Spare.Prettify(data),
+        MediaTagType.DvdRPreRecordedInfo => Decoders.DVD.PRI.Prettify(data),
         MediaTagType.XboxDmi => Decoders.Xbox.DMI.Prettify(data),
         MediaTagType.XboxSecuritySector => Decoders.Xbox.SS.Prettify(data),
         _ => null
