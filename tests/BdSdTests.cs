@@ -225,6 +225,19 @@ public class BdSdTests
     }
 
     [Fact]
+    public void Card_specific_data_tells_write_protect_groups_when_enabled()
+    {
+        // WP_GRP_ENABLE, bit 31.
+        byte[] sd = [..SdCsdV2];
+        sd[12] |= 0x80;
+        Assert.Contains("Device can write protect regions", Sd.CSD.Prettify(sd));
+        Assert.DoesNotContain("Device can write protect regions", Sd.CSD.Prettify(SdCsdV2));
+
+        byte[] mmc = [0x90, 0x26, 0x00, 0x2A, 0x1F, 0x5A, 0x01, 0xFF, 0xC0, 0x03, 0x80, 0x00, 0x80, 0x00, 0x00, 0x01];
+        Assert.Contains("Device can write protect regions", Mmc.CSD.Prettify(mmc));
+    }
+
+    [Fact]
     public void Card_identification_gives_the_manufacturing_date()
     {
         Assert.Contains("Device manufactured month 3 of 2021", Sd.CID.Prettify(SdCid));

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using Avalonia.Controls;
 using Avalonia.Headless.XUnit;
+using Fentelin.Decoders.ATA;
 using Fentelin.Decoders.SCSI;
 using Fentelin.Gui.Core;
 using Fentelin.Gui.ViewModels.Tabs;
@@ -127,6 +128,34 @@ public sealed class ScsiAtaTests : IDisposable
         Assert.DoesNotContain("Write cache", atapi.AtaIdentifyText);
     }
 
+    [Fact]
+    public void Identify_reads_a_CompactFlash_card_as_ATA_and_the_Serial_ATA_bits_by_device_kind()
+    {
+        var identify = new byte[512];
+        (identify[0], identify[1]) = (0x8A, 0x84); // CompactFlash signature 848Ah
+        identify[49 * 2 + 1]  = 0x02;              // LBA
+        identify[76 * 2]      = 0x02;              // SATA 1.5 Gb/s
+        identify[77 * 2]      = 0x30;              // bits 4 and 5
+        identify[78 * 2]      = 0x20;              // bit 5, enabled in word 79
+        identify[79 * 2]      = 0x20;
+        identify[119 * 2]     = 0x01;              // bit 0, enabled in word 120; word 119 valid
+        identify[119 * 2 + 1] = 0x40;
+        identify[120 * 2]     = 0x01;
+
+        string ata = Identify.Prettify(identify);
+        Assert.Contains("28 bit LBA is supported", ata);
+        Assert.Contains("NCQ streaming is supported", ata);
+        Assert.Contains("Hardware Feature Control is supported and enabled", ata);
+        Assert.Contains("DT1825 is supported and enabled", ata);
+
+        identify[1] = 0x85; // ATAPI, CD/DVD device
+        string atapi = Identify.Prettify(identify);
+        Assert.Contains("ATAPI device supports attention on slimline connected devices", atapi);
+        Assert.Contains("ATAPI device supports host environment detection", atapi);
+        Assert.Contains("Asynchronous notification is supported and enabled", atapi);
+        Assert.DoesNotContain("NCQ streaming", atapi);
+    }
+
     [AvaloniaFact]
     public void PcmciaTabDecodesCisTuples()
     {
@@ -194,5 +223,21 @@ public sealed class ScsiAtaTests : IDisposable
         Assert.Contains("Relative target port identifier 2", text);
         Assert.Equal(1, text.Split("protocol").Length - 1);
         Assert.Null(EVPD.Prettify(page[..20]));
+    }
+
+    [Fact]
+    public void Device_identification_shows_binary_designators_in_hex_and_ASCII_ones_as_text()
+    {
+        byte[] page =
+        [
+            0x00, 0x83, 0, 32,
+            0x01, 0x07, 0, 16, 0xAB, 0xCD, ..new byte[14], // MD5, binary
+            0x02, 0x02, 0, 8, ..Ascii("FENTELIN")          // EUI-64, ASCII
+        ];
+
+        string text = EVPD.Prettify(page);
+
+        Assert.Contains("MD5 logical unit identifier: abcd0000", text);
+        Assert.Contains("IEEE EUI-64: FENTELIN", text);
     }
 }

@@ -76,6 +76,7 @@ public static class Identify
         F(119, 3, READ_WRITE_DMA_EXT_GPL_are_supported_and_enabled, READ_WRITE_DMA_EXT_GPL_are_supported, 120),
         F(119, 2, WRITE_UNCORRECTABLE_is_supported_and_enabled, WRITE_UNCORRECTABLE_is_supported, 120),
         F(119, 1, Write_Read_Verify_is_supported_and_enabled, Write_Read_Verify_is_supported, 120),
+        F(119, 0, DT1825_is_supported_and_enabled, DT1825_is_supported, 120),
         S(206, 0, SMART_Command_Transport_is_supported),
         S(48, 0, Trusted_Computing_feature_set_is_supported),
         // Word 59: sanitize; word 69: additional supported.
@@ -100,7 +101,7 @@ public static class Identify
     ];
 
     /// <summary>The Serial ATA words: 76 (capabilities), 77 (additional capabilities), 78 (features, enabled in 79).</summary>
-    static readonly Flag[] SerialAta =
+    static Flag[] SerialAta(bool atapi) =>
     [
         S(76, 1, SATA_1_5Gbs_is_supported),
         S(76, 2, SATA_3_0Gbs_is_supported),
@@ -113,15 +114,19 @@ public static class Identify
         S(76, 13, Supports_host_automatic_partial_to_slumber_transitions_is_supported),
         S(76, 14, Supports_device_automatic_partial_to_slumber_transitions_is_supported),
         S(76, 15, READ_LOG_DMA_EXT_is_supported),
-        S(77, 4, NCQ_streaming_is_supported),
-        S(77, 5, NCQ_queue_management_is_supported),
+        // An ATAPI device reads bits 4-5 of word 77 and bit 5 of word 78 otherwise.
+        atapi ? S(77, 4, ATAPI_device_supports_attention_on_slimline_connected_devices)
+              : S(77, 4, NCQ_streaming_is_supported),
+        atapi ? S(77, 5, ATAPI_device_supports_host_environment_detection)
+              : S(77, 5, NCQ_queue_management_is_supported),
         S(77, 6, RECEIVE_FPDMA_QUEUED_and_SEND_FPDMA_QUEUED_are_supported),
         F(78, 1, Non_zero_buffer_offsets_are_supported_and_enabled, Non_zero_buffer_offsets_are_supported, 79),
         F(78, 2, DMA_Setup_auto_activation_is_supported_and_enabled, DMA_Setup_auto_activation_is_supported, 79),
         F(78, 3, Device_initiated_power_management_is_supported_and_enabled,
           Device_initiated_power_management_is_supported, 79),
         F(78, 4, In_order_data_delivery_is_supported_and_enabled, In_order_data_delivery_is_supported, 79),
-        F(78, 5, Asynchronous_notification_is_supported_and_enabled, Asynchronous_notification_is_supported, 79),
+        atapi ? F(78, 5, Asynchronous_notification_is_supported_and_enabled, Asynchronous_notification_is_supported, 79)
+              : F(78, 5, Hardware_Feature_Control_is_supported_and_enabled, Hardware_Feature_Control_is_supported, 79),
         F(78, 6, Software_Settings_Preservation_is_supported_and_enabled,
           Software_Settings_Preservation_is_supported, 79)
     ];
@@ -136,7 +141,8 @@ public static class Identify
 
         for(int i = 0; i < 256; i++) w[i] = BitConverter.ToUInt16(response, i * 2);
 
-        bool atapi = (w[0] & 0xC000) == 0x8000;
+        // 848Ah is a CompactFlash card, an ATA device.
+        bool atapi = (w[0] & 0xC000) == 0x8000 && w[0] != 0x848A;
 
         sb.AppendLine(string.Format(Model_0, AtaString(response, 27, 20)));
         sb.AppendLine(string.Format(Serial_number_0, AtaString(response, 10, 10)));
@@ -219,7 +225,7 @@ public static class Identify
 
         // Serial ATA words are absent (0 or FFFFh) on parallel devices.
         if(w[76] != 0 && w[76] != 0xFFFF)
-            foreach(Flag flag in SerialAta)
+            foreach(Flag flag in SerialAta(atapi))
                 Append(sb, w, flag);
 
         return sb.ToString();

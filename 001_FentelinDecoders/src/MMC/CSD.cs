@@ -53,7 +53,8 @@ public static class CSD
         sb.AppendFormat(Localization.Device_can_erase_a_minimum_of_0_blocks_at_a_time, eraseBlocks).AppendLine();
 
         if((response[12] & 0x80) != 0)
-            sb.AppendFormat(Localization.Device_can_write_protect_a_minimum_of_0_blocks_at_a_time,
+            sb.AppendLine(Localization.Device_can_write_protect_regions)
+              .AppendFormat(Localization.Device_can_write_protect_a_minimum_of_0_blocks_at_a_time,
                             ((response[11] & 0x1F) + 1) * eraseBlocks).AppendLine();
         else
             sb.AppendLine(Localization.Device_cant_write_protect_regions);

@@ -154,6 +154,7 @@ public static class EVPD
             byte[] data  = page.AsSpan(offset + 4, length).ToArray();
             string hex   = Convert.ToHexString(data);
             string text  = Encoding.UTF8.GetString(data).Trim(' ', '\0');
+            bool ascii   = codeSet is 2 or 3;
 
             offset += 4 + length;
 
@@ -175,12 +176,13 @@ public static class EVPD
                     2 or 3 => string.Format(Inquiry_descriptor_contains_0, text),
                     _      => string.Format(Inquiry_descriptor_contains_unknown_kind_1_of_data_hex_0, hex, codeSet)
                 },
-                2 => string.Format(IEEE_EUI_64_0, hex),
-                3 => string.Format(NAA_0, hex),
+                2 => string.Format(ascii ? IEEE_EUI_64_0 : IEEE_EUI_64_0_X2, ascii ? text : hex),
+                3 => string.Format(ascii ? NAA_0 : NAA_0_X2, ascii ? text : hex),
                 4 when length >= 4 => string.Format(Relative_target_port_identifier_0, data[2] << 8 | data[3]),
                 5 when length >= 4 => string.Format(Target_group_identifier_0, data[2] << 8 | data[3]),
                 6 when length >= 4 => string.Format(Logical_unit_group_identifier_0, data[2] << 8 | data[3]),
-                7 => string.Format(MD5_logical_unit_identifier_0, hex),
+                7 => string.Format(ascii ? MD5_logical_unit_identifier_0 : MD5_logical_unit_identifier_0_x2,
+                                   ascii ? text : hex.ToLowerInvariant()),
                 8 => codeSet == 3
                          ? string.Format(SCSI_name_string_identifier_0, text)
                          : string.Format(SCSI_name_string_identifier_hex_0, hex),

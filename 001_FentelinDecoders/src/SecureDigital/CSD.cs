@@ -47,7 +47,8 @@ public static class CSD
                         (response[10] & 0x40) != 0 ? 1 : sectorSize).AppendLine();
 
         if((response[12] & 0x80) != 0)
-            sb.AppendFormat(Localization.Device_can_write_protect_a_minimum_of_0_blocks_at_a_time,
+            sb.AppendLine(Localization.Device_can_write_protect_regions)
+              .AppendFormat(Localization.Device_can_write_protect_a_minimum_of_0_blocks_at_a_time,
                             ((response[11] & 0x7F) + 1) * sectorSize).AppendLine();
         else
             sb.AppendLine(Localization.Device_cant_write_protect_regions);
