@@ -143,7 +143,7 @@ public sealed class ScsiAtaTests : IDisposable
         identify[120 * 2]     = 0x01;
 
         string ata = Identify.Prettify(identify);
-        Assert.Contains("28 bit LBA is supported", ata);
+        Assert.Contains("28-bit LBA is supported", ata);
         Assert.Contains("NCQ streaming is supported", ata);
         Assert.Contains("Hardware Feature Control is supported and enabled", ata);
         Assert.Contains("DT1825 is supported and enabled", ata);
