@@ -155,16 +155,16 @@ public sealed class ScsiAtaTests : IDisposable
     {
         byte[] response =
         [
-            3 + 8 + 20 + 12, 0x00, 0x90, 8,                     // write-protected, DPO/FUA, one block descriptor
+            3 + 8 + 20 + 12, 0x00, 0x90, 8,                     // write-protected, buffered, one block descriptor
             0x00, 0x00, 0x10, 0x00, 0, 0x00, 0x02, 0x00,        // 4096 blocks of 512 bytes
             0x08, 18, 0x04, ..new byte[17],                     // caching: write cache enabled
             0x11, 10, 3, 1, 0x30, 3, 0, 0, 0x00, 100, 0xFF, 0xFF // partitions: IDP, megabytes
         ];
 
-        string text = Modes.PrettifyModeSense6(response, 0);
+        string text = Modes.PrettifyModeSense6(response, 1);
 
         Assert.Contains("Medium is write protected", text);
-        Assert.Contains("Drive supports DPO and FUA bits", text);
+        Assert.Contains("Device uses a write cache", text);
         Assert.Contains("4096 blocks are 512 bytes each", text);
         Assert.Contains("Write cache is enabled", text);
         Assert.DoesNotContain("Read cache is disabled", text);
@@ -175,6 +175,34 @@ public sealed class ScsiAtaTests : IDisposable
         Assert.Contains("Partition 0 is 100 megabytes long", text);
         Assert.Contains("Partition 1 runs for rest of medium", text);
         Assert.Equal(2, Modes.GetPages(response, false).Count);
+    }
+
+    [Fact]
+    public void Tape_mode_pages_decode_device_configuration_and_vendor_pages()
+    {
+        byte[] response =
+        [
+            3 + 16 + 6 + 8, 0x00, 0x00, 0,
+            0x10, 14, ..new byte[8], 0x03, 0, 0, 0, 0, 0xB2, // BAML+BAM; WTRE 10b, OIR, maintain position, PERSWP
+            0x12, 4, 0x00, 20, 0xFF, 0xFF,                   // extra partition sizes
+            0x24, 6, 0x11, 0x22, 0, 0x08, 0, 0x10            // IBM: mode control, velocity, encryption
+        ];
+
+        string text = Modes.PrettifyModeSense6(response, 1);
+
+        Assert.Contains("Persistent write protect is enabled", text);
+        Assert.DoesNotContain("Permanent write protect", text);
+        Assert.Contains("Drive operates using explicit address mode", text);
+        Assert.Contains("Drive shall maintain its position on reset", text);
+        Assert.Contains("Drive will return CHECK CONDITION on a tampered WORM medium", text);
+        Assert.Contains("Drive will only respond to commands if it has received a reservation", text);
+        Assert.Contains("Partition 0 is 20 units long", text);
+        Assert.Contains("Partition 1 is 65535 units long", text);
+        Assert.Contains("Vendor-specific mode control: 17", text);
+        Assert.Contains("Vendor-specific velocity setting: 34", text);
+        Assert.Contains("Drive supports encryption", text);
+        Assert.Contains("Drive has encryption enabled", text);
+        Assert.StartsWith("Undecoded mode page 10h", Modes.PrettifyPage(response[4..20], 0));
     }
 
     [Fact]

@@ -52,7 +52,7 @@ public static class Modes
         foreach(byte[] page in GetPages(response, ten))
         {
             sb.AppendLine();
-            sb.Append(PrettifyPage(page));
+            sb.Append(PrettifyPage(page, deviceType));
         }
 
         return sb.ToString();
@@ -205,12 +205,16 @@ public static class Modes
         return sb.ToString();
     }
 
-    /// <summary>Decodes one mode page: caching (08h) and medium partition (11h); the others as hex.</summary>
-    public static string PrettifyPage(byte[] page)
+    /// <summary>
+    /// Decodes one mode page of a device of that type: caching (08h); for sequential-access devices device
+    /// configuration (10h), medium partition (11h to 14h) and IBM's vendor-specific control (24h); the others as hex.
+    /// </summary>
+    public static string PrettifyPage(byte[] page, byte deviceType)
     {
         if(page is not { Length: >= 2 }) return null;
 
         bool subpage = (page[0] & 0x40) != 0;
+        bool tape    = deviceType == 1 && !subpage;
 
         switch(page[0] & 0x3F)
         {
@@ -224,11 +228,88 @@ public static class Modes
                 if((page[2] & 0x01) != 0) sb.AppendLine(Read_cache_is_disabled);
 
                 return sb.ToString();
-            case 0x11 when !subpage && page.Length >= 8: return PrettifyMediumPartition(page);
+            case 0x10 when tape && page.Length >= 16: return PrettifyDeviceConfiguration(page);
+            case 0x11 when tape && page.Length >= 8:  return PrettifyMediumPartition(page);
+            case 0x12 or 0x13 or 0x14 when tape:      return PrettifyMediumPartitionExtra(page);
+            case 0x24 when tape && page.Length >= 8:  return PrettifyIbmVendorControl(page);
             default:
                 return string.Format(Undecoded_mode_page_0_1, PageName(page), Convert.ToHexString(page)) +
                        Environment.NewLine;
         }
+    }
+
+    /// <summary>The device configuration page (SSC, 10h): its block address mode (byte 10) and byte 15.</summary>
+    static string PrettifyDeviceConfiguration(byte[] page)
+    {
+        var sb = new StringBuilder();
+
+        if((page[15] & 0x02) != 0) sb.AppendLine(Persistent_write_protect_is_enabled);
+
+        if((page[15] & 0x01) != 0) sb.AppendLine(Permanent_write_protect_is_enabled);
+
+        // BAM counts only when BAML locks it.
+        if((page[10] & 0x02) != 0)
+            sb.AppendLine((page[10] & 0x01) != 0
+                              ? Drive_operates_using_explicit_address_mode
+                              : Drive_operates_using_implicit_address_mode);
+
+        // Rewind on reset and WORM tamper read enable: 00b is vendor specific, 11b reserved.
+        switch((page[15] >> 3) & 3)
+        {
+            case 1:
+                sb.AppendLine(Drive_shall_position_to_beginning_of_default_data_partition_on_reset);
+
+                break;
+            case 2:
+                sb.AppendLine(Drive_shall_maintain_its_position_on_reset);
+
+                break;
+        }
+
+        switch(page[15] >> 6)
+        {
+            case 1:
+                sb.AppendLine(Drive_will_do_nothing_on_WORM_tampered_medium);
+
+                break;
+            case 2:
+                sb.AppendLine(Drive_will_return_CHECK_CONDITION_on_WORM_tampered_medium);
+
+                break;
+        }
+
+        if((page[15] & 0x20) != 0) sb.AppendLine(Drive_will_only_respond_to_commands_if_it_has_received_a_reservation);
+
+        return sb.ToString();
+    }
+
+    /// <summary>The further medium partition pages (SCSI-2, 12h to 14h): sizes in the unit that page 11h sets.</summary>
+    static string PrettifyMediumPartitionExtra(byte[] page)
+    {
+        var sb = new StringBuilder();
+
+        sb.AppendLine(SCSI_medium_partition_page_extra);
+
+        for(int i = 0; 3 + i * 2 < page.Length; i++)
+            sb.AppendLine(string.Format(Partition_0_is_1_units_long, i, page[2 + i * 2] << 8 | page[3 + i * 2]));
+
+        return sb.ToString();
+    }
+
+    /// <summary>IBM's vendor-specific control page (24h) of its LTO drives.</summary>
+    static string PrettifyIbmVendorControl(byte[] page)
+    {
+        var sb = new StringBuilder();
+
+        sb.AppendLine(IBM_Vendor_Specific_Control_Mode_Page);
+        sb.AppendLine(string.Format(Vendor_specific_mode_control_0, page[2]));
+        sb.AppendLine(string.Format(Vendor_specific_velocity_setting_0, page[3]));
+
+        if((page[7] & 0x10) != 0) sb.AppendLine(Drive_supports_encryption);
+
+        if((page[5] & 0x08) != 0) sb.AppendLine(Drive_has_encryption_enabled);
+
+        return sb.ToString();
     }
 
     /// <summary>The medium partition page (SSC, 11h).</summary>

@@ -69,7 +69,7 @@ public sealed partial class ScsiInfoViewModel : ObservableObject
                     {
                         Page        = "Page " + Modes.PageName(page),
                         Data        = page,
-                        Description = Modes.PrettifyPage(page) ?? ""
+                        Description = Modes.PrettifyPage(page, type) ?? ""
                     });
             }
         }
