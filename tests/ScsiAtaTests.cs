@@ -178,6 +178,21 @@ public sealed class ScsiAtaTests : IDisposable
     }
 
     [Fact]
+    public void Mode_sense_header_names_tape_and_optical_media_and_densities()
+    {
+        // Tape: LTO-4 cartridge, all blocks at density 46h of variable length.
+        string tape = Modes.PrettifyHeader([3 + 8, 0x48, 0x00, 8, 0x46, 0, 0, 0, 0, 0, 0, 0], false, 1);
+        // Optical memory: erasable, blank checking, 1000 blocks of 512 bytes at density 01h.
+        string optical = Modes.PrettifyHeader([3 + 8, 0x03, 0x01, 8, 0x01, 0, 0x03, 0xE8, 0, 0, 0x02, 0], false, 7);
+
+        Assert.Contains("Medium is LTO-4", tape);
+        Assert.Contains("All remaining blocks conform to LTO-4 or T9840D and have a variable length", tape);
+        Assert.Contains("Medium is erasable optical", optical);
+        Assert.Contains("Blank checking during write is enabled", optical);
+        Assert.Contains("1000 blocks are ISO/IEC 10090 and are 512 bytes each", optical);
+    }
+
+    [Fact]
     public void DeviceIdentificationDecodesDesignators()
     {
         byte[] page =

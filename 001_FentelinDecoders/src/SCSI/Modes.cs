@@ -16,6 +16,7 @@ public static class Modes
     /// <summary>The MMC medium type codes with their texts.</summary>
     static readonly Dictionary<byte, string> MmcMediumTypes = new()
     {
+        [0x00] = Unknown_medium_type,
         [0x01] = MediumTypes_CDROM, [0x02] = MediumTypes_CDDA, [0x03] = MediumTypes_MixedCD,
         [0x04] = MediumTypes_HybridCD, [0x05] = MediumTypes_CDROM_80, [0x06] = MediumTypes_CDDA_80,
         [0x07] = MediumTypes_MixedCD_80, [0x10] = MediumTypes_Unknown_CDR, [0x11] = MediumTypes_CDR,
@@ -106,6 +107,58 @@ public static class Modes
                                                       ? $"{page[0] & 0x3F:X2}h/{page[1]:X2}h"
                                                       : $"{page[0] & 0x3F:X2}h";
 
+    /// <summary>The LTO cartridges' medium type codes (IBM and HP Ultrium SCSI references).</summary>
+    static readonly Dictionary<byte, string> TapeMediumTypes = new()
+    {
+        [0x18] = MediumType_LTO, [0x28] = MediumType_LTO2, [0x38] = MediumType_LTO3, [0x3C] = MediumType_LTO3WORM,
+        [0x48] = MediumType_LTO4, [0x4C] = MediumType_LTO4WORM, [0x58] = MediumType_LTO5,
+        [0x5C] = MediumType_LTO5WORM, [0x68] = MediumType_LTO6, [0x6C] = MediumType_LTO6WORM,
+        [0x78] = MediumType_LTO7, [0x7C] = MediumType_LTO7WORM
+    };
+
+    /// <summary>The sequential-access density codes (SSC) with the standard or format each names.</summary>
+    static readonly Dictionary<byte, string> TapeDensities = new()
+    {
+        [0x01] = ECMA62, [0x02] = ECMA62_Phase, [0x03] = ECMA62_GCR, [0x04] = QIC11, [0x05] = X3_136,
+        [0x06] = X3_157, [0x07] = ECMA79, [0x08] = X3_158, [0x09] = IBM3480, [0x0A] = X3B5_86, [0x0B] = ECMA46,
+        [0x0C] = HiTC1, [0x0D] = HiTC2, [0x0F] = QIC120, [0x10] = QIC150, [0x11] = QIC320, [0x12] = QIC1350,
+        [0x13] = X3B5_88, [0x14] = X3_202, [0x15] = ECMA_TC17, [0x16] = X3_193, [0x17] = X3B5_91,
+        [0x24] = DDS2, [0x25] = DDS3, [0x26] = DDS4, [0x27] = TapeName_Mammoth, [0x28] = IBM3490E, [0x30] = AIT1,
+        [0x31] = AIT2, [0x32] = AIT3, [0x40] = LTO_or_SAIT1, [0x42] = LTO2_or_T9840, [0x43] = T9940,
+        [0x44] = LTO3_or_T9940, [0x45] = T9840C, [0x46] = LTO4_or_T9840D, [0x4A] = T10000A, [0x4B] = T10000B,
+        [0x4C] = T10000C, [0x4D] = T10000D
+    };
+
+    /// <summary>The optical memory medium types (SCSI-2 optical memory devices).</summary>
+    static readonly Dictionary<byte, string> OpticalMediumTypes = new()
+    {
+        [0x01] = GetMediumTypeDescription_ReadOnly, [0x02] = GetMediumTypeDescription_WORM,
+        [0x03] = GetMediumTypeDescription_Erasable, [0x04] = GetMediumTypeDescription_RO_WORM,
+        [0x05] = a_combination_of_read_only_and_erasable_optical,
+        [0x06] = a_combination_of_write_once_and_erasable_optical
+    };
+
+    /// <summary>The optical memory density codes (SCSI-2 optical memory devices).</summary>
+    static readonly Dictionary<byte, string> OpticalDensities = new()
+    {
+        [0x01] = ISO10090, [0x02] = D581, [0x03] = X3_212, [0x04] = X3_191, [0x05] = X3_214, [0x06] = X3_211,
+        [0x07] = D407, [0x08] = ISO13614, [0x09] = X3_200
+    };
+
+    /// <summary>
+    /// The direct-access medium types: flexible disks and tapes (SCSI-2), and the 1.25 MB and 1.44 MB
+    /// flexible disks (USB UFI).
+    /// </summary>
+    static readonly Dictionary<byte, string> DirectMediumTypes = new()
+    {
+        [0x05] = GetMediumTypeDescription_ECMA_54, [0x06] = GetMediumTypeDescription_ECMA_59,
+        [0x0A] = GetMediumTypeDescription_ECMA_69, [0x0D] = GetMediumTypeDescription_ECMA_66,
+        [0x12] = GetMediumTypeDescription_ECMA_70, [0x16] = GetMediumTypeDescription_ECMA_78,
+        [0x1A] = GetMediumTypeDescription_ECMA_99, [0x1E] = GetMediumTypeDescription_ECMA_100,
+        [0x40] = MediumType_Tape12, [0x44] = MediumType_Tape24, [0x93] = GetMediumTypeDescription_Type3Floppy,
+        [0x94] = GetMediumTypeDescription_HDFloppy
+    };
+
     /// <summary>Decodes the mode parameter header and the block descriptors.</summary>
     public static string PrettifyHeader(byte[] response, bool ten, byte deviceType)
     {
@@ -118,12 +171,22 @@ public static class Modes
 
         sb.AppendLine(SCSI_Mode_Sense_Header);
 
-        if(mediumType != 0)
-            sb.AppendLine(string.Format(Medium_is_0,
-                                        deviceType == 5 && MmcMediumTypes.TryGetValue(mediumType, out string name)
-                                            ? name
-                                            : string.Format(an_unknown_medium_type_0,
-                                                            $"{mediumType:X2}h")));
+        Dictionary<byte, string> mediumTypes = deviceType switch
+        {
+            0 => DirectMediumTypes,
+            1 => TapeMediumTypes,
+            5 => MmcMediumTypes,
+            7 => OpticalMediumTypes,
+            _ => null
+        };
+
+        if(mediumTypes?.TryGetValue(mediumType, out string name) == true)
+            sb.AppendLine(string.Format(Medium_is_0, name));
+        else if(mediumType != 0)
+            sb.AppendLine(deviceType == 1
+                              ? string.Format(Unknown_medium_type_0, $"{mediumType:X2}h")
+                              : string.Format(Medium_is_0,
+                                              string.Format(an_unknown_medium_type_0, $"{mediumType:X2}h")));
 
         if((specific & 0x80) != 0) sb.AppendLine(Medium_is_write_protected);
 
@@ -155,6 +218,8 @@ public static class Modes
                 break;
         }
 
+        if(deviceType == 7 && (specific & 0x01) != 0) sb.AppendLine(Blank_checking_during_write_is_enabled);
+
         int size = longLba ? 16 : 8;
 
         for(int offset = header; offset + size <= header + descriptors; offset += size)
@@ -178,11 +243,17 @@ public static class Modes
                 length  = (uint)BigEndian(response, offset + 5, 3);
             }
 
+            // Tapes and optical memories take a block length of 0 for blocks of variable length.
+            bool variable = length == 0 && deviceType is 1 or 7;
+
             if(density == 0)
             {
                 sb.AppendLine(blocks == 0
-                                  ? string.Format(All_remaining_blocks_are_0_bytes_each, length)
-                                  : string.Format(_0_blocks_are_1_bytes_each, blocks, length));
+                                  ? variable
+                                        ? All_remaining_blocks_have_a_variable_length
+                                        : string.Format(All_remaining_blocks_are_0_bytes_each, length)
+                                  : string.Format(variable ? _0_blocks_have_a_variable_length : _0_blocks_are_1_bytes_each,
+                                                  blocks, length));
 
                 continue;
             }
@@ -195,11 +266,25 @@ public static class Modes
                                          3 => _4byte_tag_user_data_plus_auxiliary_data,
                                          _ => audio_information_only
                                      }
-                                     : string.Format(unknown_density_code_0, $"{density:X2}h");
+                                     : (deviceType == 1 ? TapeDensities : deviceType == 7 ? OpticalDensities : null)
+                                       ?.GetValueOrDefault(density) ??
+                                       string.Format(unknown_density_code_0, $"{density:X2}h");
+
+            (string allVariable, string all, string someVariable, string some) forms = deviceType switch
+            {
+                1 => (All_remaining_blocks_conform_to_0_and_have_a_variable_length,
+                      All_remaining_blocks_conform_to_0_and_are_1_bytes_each,
+                      _0_blocks_conform_to_1_and_have_a_variable_length, _0_blocks_conform_to_1_and_are_2_bytes_each),
+                7 => (All_remaining_blocks_are_0_and_have_a_variable_length,
+                      All_remaining_blocks_are_0_and_are_1_bytes_each, _0_blocks_are_1_and_have_a_variable_length,
+                      _0_blocks_are_1_and_are_2_bytes_each),
+                _ => (null, All_remaining_blocks_have_0_and_are_1_bytes_each, null,
+                      _0_blocks_have_1_and_are_2_bytes_each)
+            };
 
             sb.AppendLine(blocks == 0
-                              ? string.Format(All_remaining_blocks_have_0_and_are_1_bytes_each, densityText, length)
-                              : string.Format(_0_blocks_have_1_and_are_2_bytes_each, blocks, densityText, length));
+                              ? string.Format(variable ? forms.allVariable : forms.all, densityText, length)
+                              : string.Format(variable ? forms.someVariable : forms.some, blocks, densityText, length));
         }
 
         return sb.ToString();
