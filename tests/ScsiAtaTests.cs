@@ -256,6 +256,8 @@ public sealed class ScsiAtaTests : IDisposable
         Assert.Contains("Medium is erasable optical", optical);
         Assert.Contains("Blank checking during write is enabled", optical);
         Assert.Contains("1000 blocks are ISO/IEC 10090 and are 512 bytes each", optical);
+        Assert.Contains("Read-only block device", Modes.PrettifyHeader([3, 0, 0x80, 0], false, 0x0E));
+        Assert.Contains("Unknown block device", Modes.PrettifyHeader([3, 0, 0x10, 0], false, 0x0E));
     }
 
     [Fact]

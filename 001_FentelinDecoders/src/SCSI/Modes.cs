@@ -216,6 +216,16 @@ public static class Modes
                                   : Device_uses_a_print_cache);
 
                 break;
+            // Simplified direct-access devices define the write-protect bit alone; the others are reserved.
+            case 0x0E:
+                sb.AppendLine(specific switch
+                {
+                    0x00 => Read_Write_block_device,
+                    0x80 => Read_only_block_device,
+                    _    => Unknown_block_device
+                });
+
+                break;
         }
 
         if(deviceType == 7 && (specific & 0x01) != 0) sb.AppendLine(Blank_checking_during_write_is_enabled);
