@@ -87,6 +87,22 @@ public class ConvertTests
     }
 
     [AvaloniaFact]
+    public async Task A_tag_file_that_cant_be_written_is_shown_in_the_window()
+    {
+        (IMediaImage image, string path, _, _) = Source();
+        (ImageConvertViewModel vm, ImageConvert window) = Open(image, path);
+        string destination = Path.Combine(Path.GetDirectoryName(path)!, "output.img");
+        Directory.CreateDirectory(RawImage.TagPath(destination, MediaTagType.SdCid));
+
+        vm.SelectedPlugin  = vm.PluginsList[0];
+        vm.DestinationText = destination;
+        await vm.StartCommand.ExecuteAsync(null);
+
+        Assert.Contains(RawImage.TagPath(destination, MediaTagType.SdCid), vm.ProgressText);
+        Assert.Single(window.OwnedWindows);
+    }
+
+    [AvaloniaFact]
     public async Task Start_scrolls_into_a_short_window_and_closing_stops_the_conversion()
     {
         string path = Path.Combine(Directory.CreateTempSubdirectory("fentelin-convert").FullName, "big.img");

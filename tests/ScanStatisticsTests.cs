@@ -111,6 +111,37 @@ public sealed class ScanStatisticsTests
     }
 
     [AvaloniaFact]
+    public async Task Finished_scan_and_verification_are_recorded_only_while_switched_on()
+    {
+        if(File.Exists(AppSettings.StatisticsPath)) File.Delete(AppSettings.StatisticsPath);
+        StatsSettings? saved = AppSettings.Current.Stats;
+        StatsSettings  on    = AllOn();
+        on.MediaScanStats                  = on.VerifyStats = true;
+        AppSettings.Current.GdprCompliance = AppSettings.GdprLevel;
+
+        try
+        {
+            foreach(StatsSettings stats in new[] { AllOn(), on })
+            {
+                AppSettings.Current.Stats = stats;
+                await ScanWindow(DeviceFile(300 * 512 + 100)).StartCommand.ExecuteAsync(null);
+                var image = ImageTests.Open(ImageTests.WriteImage("disc.bin", 2, 2352));
+                await new ImageVerifyViewModel(image, new ImageVerify()).StartCommand.ExecuteAsync(null);
+            }
+
+            StatisticsStore store = Statistics.Load();
+            Assert.Equal((301UL, 1UL), (store.MediaScans["Blocks"], store.MediaScans["Unreadable blocks"]));
+            Assert.Equal(300UL, store.MediaScans.Where(f => f.Key.Contains(" ms")).Aggregate(0UL, (sum, f) => sum + f.Value));
+            Assert.Equal([2UL, 0UL, 2UL], new[] { "Verified sectors", "Failing sectors", "Unknown sectors" }.
+                                              Select(name => store.Verifications[name]));
+        }
+        finally
+        {
+            AppSettings.Current.Stats = saved;
+        }
+    }
+
+    [AvaloniaFact]
     public void Statistics_dialog_shows_what_was_recorded()
     {
         if(File.Exists(AppSettings.StatisticsPath)) File.Delete(AppSettings.StatisticsPath);

@@ -25,6 +25,7 @@ public class SettingsTests
     {
         if(File.Exists(Settings.Settings.SettingsPath)) File.Delete(Settings.Settings.SettingsPath);
         Settings.Settings.LoadSettings();
+        Settings.Settings.Current.Stats!.BenchmarkStats = true;
 
         (_, SettingsViewModel vm) = Open(false);
         vm.ShareReportsChecked = true;
@@ -35,6 +36,7 @@ public class SettingsTests
         Assert.Contains("\"ShareReports\": true", saved);
         Assert.Contains("\"FilterStats\": false", saved);
         Assert.Contains("\"FilesystemStats\": true", saved);
+        Assert.Contains("\"BenchmarkStats\": true", saved);
 
         Settings.Settings.LoadSettings();
         (_, vm) = Open(false);

@@ -55,6 +55,18 @@ public static class Statistics
             Update(s => Count(s.Devices, string.Join('\n', manufacturer, model, revision, bus)));
     }
 
+    /// <summary>Adds a finished media scan's figures (blocks, unreadable blocks, blocks by read time) to the totals.</summary>
+    public static void AddMediaScan(Dictionary<string, ulong> figures)
+    {
+        if(Switches?.MediaScanStats == true) Update(s => Sum(s.MediaScans, figures));
+    }
+
+    /// <summary>Adds a finished verification's sector totals (verified, failing, unknown) to the totals.</summary>
+    public static void AddVerify(Dictionary<string, ulong> totals)
+    {
+        if(Switches?.VerifyStats == true) Update(s => Sum(s.Verifications, totals));
+    }
+
     /// <summary>What has been recorded so far (empty when nothing has).</summary>
     public static StatisticsStore Load()
     {
@@ -79,6 +91,11 @@ public static class Statistics
 
     static void Count(Dictionary<string, ulong> counts, string name) =>
         counts[name] = counts.GetValueOrDefault(name) + 1;
+
+    static void Sum(Dictionary<string, ulong> totals, Dictionary<string, ulong> figures)
+    {
+        foreach((string name, ulong value) in figures) totals[name] = totals.GetValueOrDefault(name) + value;
+    }
 
     static void Update(Action<StatisticsStore> change)
     {
@@ -109,4 +126,10 @@ public sealed class StatisticsStore
 
     /// <summary>Devices used, keyed by manufacturer, model, revision and bus joined by new lines.</summary>
     public Dictionary<string, ulong> Devices { get; set; } = [];
+
+    /// <summary>The figures of every finished media scan, summed by name.</summary>
+    public Dictionary<string, ulong> MediaScans { get; set; } = [];
+
+    /// <summary>The sector totals of every finished verification, summed by name.</summary>
+    public Dictionary<string, ulong> Verifications { get; set; } = [];
 }

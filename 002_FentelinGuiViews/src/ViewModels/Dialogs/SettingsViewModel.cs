@@ -100,6 +100,7 @@ public sealed partial class SettingsViewModel : ObservableObject
             Stats = SaveStatsChecked
                         ? new StatsSettings
                         {
+                            BenchmarkStats  = Settings.Settings.Current.Stats?.BenchmarkStats ?? false,
                             ShareStats      = ShareStatsChecked,
                             CommandStats    = CommandStatsChecked,
                             DeviceStats     = DeviceStatsChecked,

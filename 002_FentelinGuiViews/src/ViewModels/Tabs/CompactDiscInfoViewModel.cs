@@ -54,6 +54,12 @@ public sealed partial class CompactDiscInfoViewModel : ObservableObject
 
         CdPmaVisible         = image.Info.ReadableMediaTags.Contains(MediaTagType.CdPma);
         MiscellaneousVisible = !string.IsNullOrEmpty(McnText) || IsrcList.Count > 0 || CdPmaVisible;
+
+        SelectedPageIndex = Array.FindIndex(new[]
+        {
+            CdInformationText, CdTocText, CdFullTocText, CdSessionText, CdTextText, CdAtipText,
+            MiscellaneousVisible ? "" : null
+        }, text => text != null);
     }
 
     public string?         CdInformationText    { get; }
@@ -66,6 +72,9 @@ public sealed partial class CompactDiscInfoViewModel : ObservableObject
     public List<TrackIsrc> IsrcList             { get; } = [];
     public bool            CdPmaVisible         { get; }
     public bool            MiscellaneousVisible { get; }
+
+    /// <summary>The page the tab opens on: the first one the image's tags fill.</summary>
+    public int SelectedPageIndex { get; }
 
     public string CdInformationLabel     => Strings.Standard_Disc_Information;
     public string CdTocLabel             => "TOC";

@@ -200,13 +200,18 @@ public sealed partial class ImageConvertViewModel : ObservableObject
     async Task ResumeFile() =>
         ResumeFileText = await FileDialogs.OpenFilePath(_view, "Choose existing resume file") ?? ResumeFileText;
 
-    /// <summary>Asks for the destination, with the selected format's first extension.</summary>
+    /// <summary>
+    /// Asks for the destination, with the source image's extension when the selected format knows it (the raw image
+    /// takes the sector size from it), else with the format's first extension.
+    /// </summary>
     [RelayCommand]
     async Task Destination()
     {
         if(SelectedPlugin is null) return;
 
-        string extension = SelectedPlugin.KnownExtensions.FirstOrDefault()?.TrimStart('.') ?? "";
+        string source    = Path.GetExtension(SourceText);
+        string extension = (SelectedPlugin.KnownExtensions.FirstOrDefault(e => e.Equals(source, StringComparison.OrdinalIgnoreCase)) ??
+                            SelectedPlugin.KnownExtensions.FirstOrDefault())?.TrimStart('.') ?? "";
 
         DestinationText = await FileDialogs.SaveFilePath(_view, extension) ?? DestinationText;
     }
@@ -282,7 +287,7 @@ public sealed partial class ImageConvertViewModel : ObservableObject
             {
                 stopped = Copy(output, chunk, force, metadata, token);
             }
-            catch(IOException e)
+            catch(Exception e) when(e is IOException or UnauthorizedAccessException)
             {
                 stopped = e.Message;
             }

@@ -157,6 +157,13 @@ public sealed partial class ImageVerifyViewModel : ObservableObject
             TotalSectorErrorsText         = $"Total errors............ {failing.Count}";
             TotalSectorUnknownsText       = $"Total unknowns.......... {unknown.Count}";
             TotalSectorErrorsUnknownsText = $"Total errors+unknowns... {failing.Count + unknown.Count}";
+
+            Statistics.AddVerify(new()
+            {
+                ["Verified sectors"] = total,
+                ["Failing sectors"]  = (ulong)failing.Count,
+                ["Unknown sectors"]  = (ulong)unknown.Count
+            });
         }
 
         SectorSummaryVisible = imageResult != null || (sectors && done);

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Fentelin.Gui.Core;
 using Fentelin.Gui.ViewModels.Panels;
@@ -22,6 +23,8 @@ public sealed partial class MainWindowViewModel
             Statistics.AddPartition(scheme.Name);
             partitions.AddRange(found);
         }
+
+        image.Info.HasPartitions = partitions.Count > 0;
 
         if(partitions.Count == 0)
             partitions.Add(new Partition(Fentelin.Localization.Core.Whole_device, "", 0, image.Info.Sectors, ""));
@@ -54,7 +57,15 @@ public sealed partial class MainWindowViewModel
 
             IReadOnlyFilesystem? reader = PluginRegistry.ReadOnlyFilesystems.FirstOrDefault(r => r.Id == filesystem.Id);
 
-            if(reader?.Mount(image, partition) == true) node.Children.Add(DirectoryNode(reader, "", "Root directory"));
+            // A volume that can't be read is left out of the tree.
+            try
+            {
+                if(reader?.Mount(image, partition) == true) node.Children.Add(DirectoryNode(reader, "", "Root directory"));
+            }
+            catch(IOException)
+            {
+                continue;
+            }
 
             partitionNode.Children.Add(node);
         }

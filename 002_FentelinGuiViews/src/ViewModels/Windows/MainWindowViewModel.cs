@@ -86,7 +86,7 @@ public sealed partial class MainWindowViewModel : ObservableObject
         return null;
     }
 
-    /// <summary>Menu → Scan media (issue 12).</summary>
+    /// <summary>Menu → Scan media.</summary>
     [RelayCommand]
     async Task ScanMedia()
     {
@@ -131,7 +131,7 @@ public sealed partial class MainWindowViewModel : ObservableObject
         return dialog.ShowDialog(_view);
     }
 
-    /// <summary>Menu → Plug-ins (issue 8).</summary>
+    /// <summary>Menu → Plug-ins.</summary>
     [RelayCommand]
     Task ShowPlugins()
     {
@@ -141,7 +141,7 @@ public sealed partial class MainWindowViewModel : ObservableObject
         return dialog.ShowDialog(_view);
     }
 
-    /// <summary>Menu → Statistics (issue 13).</summary>
+    /// <summary>Menu → Statistics.</summary>
     [RelayCommand]
     Task ShowStatistics()
     {

@@ -95,6 +95,19 @@ public sealed partial class MediaScanViewModel : ObservableObject
 
         using(device) await Task.Run(() => Scan(device, tally, cancel));
 
+        if(!cancel.IsCancellationRequested)
+            Statistics.AddMediaScan(new()
+            {
+                ["Blocks"]                   = device.Blocks,
+                ["Unreadable blocks"]        = tally.Unreadable,
+                ["Blocks under 3 ms"]        = tally.Buckets[0],
+                ["Blocks under 10 ms"]       = tally.Buckets[1],
+                ["Blocks under 50 ms"]       = tally.Buckets[2],
+                ["Blocks under 150 ms"]      = tally.Buckets[3],
+                ["Blocks under 500 ms"]      = tally.Buckets[4],
+                ["Blocks at 500 ms or more"] = tally.Buckets[5]
+            });
+
         ShowTally(tally);
         cancel.Dispose();
         _cancel         = null;
