@@ -1,10 +1,12 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Headless.XUnit;
+using Avalonia.Platform.Storage;
 using Avalonia.VisualTree;
 using Fentelin.Gui.Core;
 using Fentelin.Gui.ViewModels.Windows;
@@ -84,6 +86,37 @@ public class ConvertTests
 
         Assert.Equal("Conversion done.", vm.ProgressText);
         Assert.Equal(data, File.ReadAllBytes(destination));
+    }
+
+    /// <summary>A window's file pickers (the headless platform has none): the save picker records the offered extension.</summary>
+    public class SavePicker : DispatchProxy
+    {
+        public string? Offered;
+
+        protected override object Invoke(MethodInfo? method, object?[]? args)
+        {
+            Offered = ((FilePickerSaveOptions)args![0]!).DefaultExtension;
+
+            return Task.FromResult<IStorageFile?>(null);
+        }
+    }
+
+    [AvaloniaFact]
+    public async Task An_image_converted_under_the_offered_name_reopens_with_its_sectors_and_media_type()
+    {
+        string      path   = ImageTests.WriteImage("disc.iso", 4, 2048);
+        IMediaImage image  = ImageTests.Open(path);
+        var         picker = (SavePicker)DispatchProxy.Create<IStorageProvider, SavePicker>();
+        (ImageConvertViewModel vm, ImageConvert window) = Open(image, path);
+        typeof(TopLevel).GetField("_storageProvider", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(window, picker);
+
+        vm.SelectedPlugin = vm.PluginsList[0];
+        await vm.DestinationCommand.ExecuteAsync(null);
+        vm.DestinationText = $"{path}.copy.{picker.Offered}";
+        await vm.StartCommand.ExecuteAsync(null);
+
+        MediaImageInfo copy = ImageTests.Open(vm.DestinationText).Info;
+        Assert.Equal((image.Info.SectorSize, image.Info.Sectors, image.Info.MediaType), (copy.SectorSize, copy.Sectors, copy.MediaType));
     }
 
     [AvaloniaFact]
