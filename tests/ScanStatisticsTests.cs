@@ -121,6 +121,7 @@ public sealed class ScanStatisticsTests
 
         try
         {
+            // Both switches off (AllOn leaves them off), then on: only the second run is recorded.
             foreach(StatsSettings stats in new[] { AllOn(), on })
             {
                 AppSettings.Current.Stats = stats;
