@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using Avalonia.Headless.XUnit;
 using Fentelin.Gui.ViewModels.Dialogs;
@@ -53,6 +54,26 @@ public class SettingsTests
         Settings.Settings.LoadSettings();
         Assert.Null(Settings.Settings.Current.Stats);
         Assert.DoesNotContain("Stats", File.ReadAllText(Settings.Settings.SettingsPath));
+    }
+
+    [Fact]
+    public void Settings_are_saved_in_the_configuration_folder_of_a_new_user()
+    {
+        string  home = Directory.CreateTempSubdirectory().FullName;
+        string? was  = Environment.GetEnvironmentVariable("HOME"), xdg = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+        Environment.SetEnvironmentVariable("HOME", home);
+        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
+
+        try
+        {
+            Settings.Settings.SaveSettings();
+            Assert.True(File.Exists(Path.Combine(home, ".config", "Fentelin", "Settings.json")));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("HOME", was);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", xdg);
+        }
     }
 
     [AvaloniaFact]

@@ -15,7 +15,8 @@ public static class Settings
 
     /// <summary>The folder holding the settings and statistics files.</summary>
     public static string ConfigurationFolder =>
-        Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Fentelin");
+        Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData,
+                                               Environment.SpecialFolderOption.DoNotVerify), "Fentelin");
 
     /// <summary>The settings file.</summary>
     public static string SettingsPath => Path.Combine(ConfigurationFolder, "Settings.json");
