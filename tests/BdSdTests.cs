@@ -158,6 +158,18 @@ public class BdSdTests
     }
 
     [AvaloniaFact]
+    public void SdMmc_tab_opens_on_the_first_page_the_tags_fill()
+    {
+        var view = new SdMmcInfo
+        {
+            DataContext = new SdMmcInfoViewModel(OpenImage(new() { [MediaTagType.SdCsd] = SdCsdV2 }), new Window())
+        };
+        new Window { Content = view }.Show();
+
+        Assert.Equal(1, ((TabControl)view.Content!).SelectedIndex);
+    }
+
+    [AvaloniaFact]
     public void Decode_media_tags_shows_hex_and_decoded_text_only_where_a_decoder_exists()
     {
         IMediaImage image = OpenImage(new Dictionary<MediaTagType, byte[]>

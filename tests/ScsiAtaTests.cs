@@ -260,14 +260,24 @@ public sealed class ScsiAtaTests : IDisposable
         Assert.Contains("Unknown block device", Modes.PrettifyHeader([3, 0, 0x10, 0], false, 0x0E));
     }
 
+    [AvaloniaFact]
+    public void Scsi_tab_opens_on_the_first_page_the_tags_fill()
+    {
+        var view = new ScsiInfo();
+        Show(view, new ScsiInfoViewModel(OpenImage((MediaTagType.ScsiModeSense6, [3, 0, 0, 0])), new Window()));
+
+        Assert.Equal(1, ((TabControl)view.Content!).SelectedIndex);
+    }
+
     [Fact]
     public void Device_identification_decodes_designators()
     {
         byte[] page =
         [
-            0x00, 0x83, 0, 20,
+            0x00, 0x83, 0, 26,
             0x01, 0x03, 0, 8, 0x50, 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, // NAA, binary, logical unit
-            0x61, 0x94, 0, 4, 0, 0, 0, 2                                    // SAS port, PIV: relative target port
+            0x61, 0x94, 0, 4, 0, 0, 0, 2,                                   // SAS port, PIV: relative target port
+            0x01, 0x0A, 0, 2, 0xAB, 0xCD                                    // unknown type, logical unit
         ];
 
         string text = EVPD.Prettify(page);
@@ -275,6 +285,7 @@ public sealed class ScsiAtaTests : IDisposable
         Assert.Contains("NAA: 5001020304050607", text);
         Assert.Contains("Descriptor refers to Serial Attachment SCSI protocol", text);
         Assert.Contains("Relative target port identifier 2", text);
+        Assert.Contains("Protocol unknown specific descriptor with unknown format hex ABCD", text);
         Assert.Equal(1, text.Split("protocol").Length - 1);
         Assert.Null(EVPD.Prettify(page[..20]));
     }

@@ -159,7 +159,9 @@ public static class EVPD
             offset += 4 + length;
 
             // The protocol field counts only when PIV is set and the designator belongs to a port.
-            if(piv && assoc is 1 or 2)
+            bool port = piv && assoc is 1 or 2;
+
+            if(port)
                 sb.AppendLine(string.Format(Descriptor_refers_to_0_protocol, Protocol(protocol)));
 
             sb.AppendLine(type switch
@@ -186,7 +188,7 @@ public static class EVPD
                 8 => codeSet == 3
                          ? string.Format(SCSI_name_string_identifier_0, text)
                          : string.Format(SCSI_name_string_identifier_hex_0, hex),
-                _ => string.Format(UnknownFormat(protocol), hex)
+                _ => string.Format(UnknownFormat(port ? protocol : -1), hex)
             });
         }
 

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using Avalonia.Controls;
@@ -101,10 +102,18 @@ public sealed partial class ScsiInfoViewModel : ObservableObject
         _selectedModeSensePage = ModeSensePages.Count > 0 ? ModeSensePages[0] : null;
         _selectedEvpdPage      = EvpdPages.Count > 0 ? EvpdPages[0] : null;
         _selectedMmcFeature    = MmcFeatures.Count > 0 ? MmcFeatures[0] : null;
+
+        SelectedPageIndex = Array.IndexOf(new[]
+        {
+            InquiryData != null, ModeSensePages.Count > 0, EvpdPages.Count > 0, MmcFeatures.Count > 0
+        }, true);
     }
 
     public byte[]? InquiryData     { get; }
     public string  ScsiInquiryText { get; }
+
+    /// <summary>The page the tab opens on: the first one the image's tags fill.</summary>
+    public int SelectedPageIndex { get; }
 
     public ObservableCollection<ScsiPageModel> ModeSensePages { get; } = [];
     public ObservableCollection<ScsiPageModel> EvpdPages      { get; } = [];

@@ -26,6 +26,9 @@ public sealed partial class SdMmcInfoViewModel : ObservableObject
 
         ExtendedCsdText = Decode(image, MediaTagType.MmcExtendedCsd, Mmc.ExtendedCSD.Prettify);
         ScrText         = Decode(image, MediaTagType.SdScr, Sd.SCR.Prettify);
+
+        SelectedPageIndex = Array.FindIndex(new[] { CidText, CsdText, OcrText, ExtendedCsdText, ScrText },
+                                            text => text != null);
     }
 
     public string? CidText         { get; }
@@ -33,6 +36,9 @@ public sealed partial class SdMmcInfoViewModel : ObservableObject
     public string? OcrText         { get; }
     public string? ExtendedCsdText { get; }
     public string? ScrText         { get; }
+
+    /// <summary>The page the tab opens on: the first one the image's tags fill.</summary>
+    public int SelectedPageIndex { get; }
 
     public string CidLabel         => "CID";
     public string CsdLabel         => "CSD";

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -57,12 +58,13 @@ public sealed partial class MainWindowViewModel
 
             IReadOnlyFilesystem? reader = PluginRegistry.ReadOnlyFilesystems.FirstOrDefault(r => r.Id == filesystem.Id);
 
-            // A volume that can't be read is left out of the tree.
+            // A volume that can't be read is left out of the tree. DiscUtils throws NullReferenceException for a Rock
+            // Ridge directory whose sector is blank.
             try
             {
                 if(reader?.Mount(image, partition) == true) node.Children.Add(DirectoryNode(reader, "", "Root directory"));
             }
-            catch(IOException)
+            catch(Exception e) when(e is IOException or NullReferenceException)
             {
                 continue;
             }
