@@ -291,6 +291,16 @@ public sealed class ScsiAtaTests : IDisposable
     }
 
     [Fact]
+    public void Vpd_pages_B1h_B3h_B4h_are_read_as_serial_numbers_only_for_a_sequential_access_device()
+    {
+        // A disk's B1h is its block device characteristics (SBC): rotation rate 0001h (non-rotating), form factor 3.
+        byte[] disk = [0x00, 0xB1, 0, 8, 0x00, 0x01, 0, 0x03, 0, 0, 0, 0];
+
+        Assert.Equal("Found undecoded SCSI VPD page B1h" + Environment.NewLine, EVPD.Prettify(disk));
+        Assert.Contains("Manufacturer-assigned Serial Number SN42", EVPD.Prettify([0x01, 0xB1, 0, 4, ..Ascii("SN42")]));
+    }
+
+    [Fact]
     public void Device_identification_shows_binary_designators_in_hex_and_ASCII_ones_as_text()
     {
         byte[] page =

@@ -54,9 +54,10 @@ public static class EVPD
                 return string.Format(Core.ASCII_implemented_operating_definitions_0,
                                      Inquiry.Ascii(page, 5, Math.Min(page[4], page.Length - 5))) + Environment.NewLine;
             case 0x83: return PrettifyDeviceIdentification(page);
-            case 0xB1: return Line(Core.Manufacturer_assigned_Serial_Number_0, page);
-            case 0xB3: return Line(Core.Automation_Device_Serial_Number_0, page);
-            case 0xB4: return Line(Core.Data_Transfer_Device_Element_Address_0, page);
+            // B0h to BFh mean what the device type (byte 0) makes them: these three are a sequential-access device's.
+            case 0xB1 when (page[0] & 0x1F) == 1: return Line(Core.Manufacturer_assigned_Serial_Number_0, page);
+            case 0xB3 when (page[0] & 0x1F) == 1: return Line(Core.Automation_Device_Serial_Number_0, page);
+            case 0xB4 when (page[0] & 0x1F) == 1: return Line(Core.Data_Transfer_Device_Element_Address_0, page);
             default:   return string.Format(Core.Found_undecoded_SCSI_VPD_page_0, $"{code:X2}h") + Environment.NewLine;
         }
     }
