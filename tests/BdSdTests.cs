@@ -279,4 +279,14 @@ public class BdSdTests
         noUnit[4] = 0;
         Assert.Null(Fentelin.Decoders.Bluray.DI.Prettify(noUnit));
     }
+
+    [Fact]
+    public void Card_information_structure_ends_at_a_link_of_FFh()
+    {
+        // CISTPL_MANFID, then CISTPL_NO_LINK with link FFh: the last tuple; what follows is no tuple.
+        byte[] cis = [0x20, 4, 0x34, 0x12, 0x78, 0x56, 0x14, 0xFF, 0x21, 2, 0x01, 0x00];
+
+        Assert.Equal("Manufacturer code 1234h, card code 5678h" + System.Environment.NewLine,
+                     Fentelin.Decoders.PCMCIA.CIS.Prettify(cis));
+    }
 }

@@ -49,7 +49,8 @@ public static class CIS
                 continue;
             }
 
-            if(offset + 2 > response.Length) break;
+            // A link of FFh marks the last tuple of the chain, as CISTPL_END does.
+            if(offset + 2 > response.Length || response[offset + 1] == 0xFF) break;
 
             int    length = Math.Min(response[offset + 1], response.Length - offset - 2);
             byte[] data   = response.AsSpan(offset + 2, length).ToArray();
