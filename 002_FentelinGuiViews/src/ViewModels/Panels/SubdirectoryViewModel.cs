@@ -75,7 +75,7 @@ public sealed partial class SubdirectoryViewModel : ObservableObject
             foreach(FileEntry entry in files)
             {
                 using Stream     source = _filesystem.OpenFile(entry.Path);
-                using FileStream target = File.Create(Path.Combine(folder, entry.Name));
+                using FileStream target = File.Create(Path.Combine(folder, Path.GetFileName(entry.Name)));
                 source.CopyTo(target);
             }
         });
