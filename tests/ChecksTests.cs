@@ -5,6 +5,7 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Avalonia;
@@ -212,8 +213,14 @@ public class ChecksTests
         var    vm    = new ImageSidecarViewModel(image, path, view);
         view.DataContext = vm;
 
-        await vm.StartCommand.ExecuteAsync(null);
+        // The UI thread held until the file is written: the work's last status post and the end of Start queue together.
+        Task run = vm.StartCommand.ExecuteAsync(null);
+        SpinWait.SpinUntil(() => File.Exists(vm.DestinationText));
+        Thread.Sleep(200);
+        await run;
+        Dispatcher.UIThread.RunJobs();
 
+        Assert.Equal("Sidecar written to " + vm.DestinationText, vm.StatusText);
         using JsonDocument json = JsonDocument.Parse(File.ReadAllText(vm.DestinationText));
         string md5 = Convert.ToHexStringLower(MD5.HashData(data));
 

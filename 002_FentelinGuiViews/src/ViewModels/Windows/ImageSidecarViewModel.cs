@@ -144,6 +144,9 @@ public sealed partial class ImageSidecarViewModel : ObservableObject
             return true;
         });
 
+        // Queued behind the status and progress the work has posted, so none of it lands on the final state.
+        await Dispatcher.UIThread.InvokeAsync(() => {});
+
         StatusText         = written ? "Sidecar written to " + destination : error ?? "Stopped.";
         Progress1Visible   = false;
         StopVisible        = false;
