@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Avalonia.Controls;
 using Avalonia.Headless.XUnit;
+using Avalonia.VisualTree;
 using Fentelin.Gui.Core;
 using Fentelin.Gui.ViewModels.Dialogs;
 using Fentelin.Gui.ViewModels.Windows;
@@ -172,6 +173,35 @@ public sealed class ScanStatisticsTests
             Assert.Equal(("ACME", "Drive"), (vm.Devices.Single().Manufacturer, vm.Devices.Single().Model));
             Assert.False(vm.PartitionsVisible);
             Assert.False(vm.FilesystemsVisible);
+        }
+        finally
+        {
+            AppSettings.Current.Stats = saved;
+        }
+    }
+
+    [AvaloniaFact]
+    public void Statistics_dialog_opens_on_its_first_tab_with_rows()
+    {
+        if(File.Exists(AppSettings.StatisticsPath)) File.Delete(AppSettings.StatisticsPath);
+        StatsSettings? saved = AppSettings.Current.Stats;
+
+        try
+        {
+            // Commands not recorded: the first tab is hidden, the partitions tab has a row.
+            AppSettings.Current.Stats              = AllOn();
+            AppSettings.Current.Stats.CommandStats = false;
+            AppSettings.Current.GdprCompliance     = AppSettings.GdprLevel;
+            Statistics.AddPartition("MBR");
+
+            var dialog = new StatisticsDialog();
+            var vm     = new StatisticsViewModel(dialog);
+            dialog.DataContext = vm;
+            dialog.Show();
+
+            var tab = (TabItem)dialog.GetVisualDescendants().OfType<TabControl>().Single().SelectedItem!;
+            Assert.Equal(vm.PartitionsLabel, ((TextBlock)tab.Header!).Text);
+            dialog.Close();
         }
         finally
         {

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Avalonia.Controls;
@@ -63,6 +64,13 @@ public sealed partial class StatisticsViewModel : ObservableObject
     public bool FilesystemsVisible => Filesystems.Count > 0;
     public bool DevicesVisible     => Devices.Count     > 0;
     public bool MediasVisible      => Medias.Count      > 0;
+
+    /// <summary>The tab the dialog opens on: the first one with rows.</summary>
+    public int SelectedTabIndex => Array.FindIndex(new[]
+    {
+        CommandsVisible, FiltersVisible, FormatsVisible, PartitionsVisible, FilesystemsVisible, DevicesVisible,
+        MediasVisible
+    }, visible => visible);
 
     public bool    FsInfoVisible         => Has("fs-info");
     public string? FsInfoText            => Line("fs-info");
