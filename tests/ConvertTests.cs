@@ -51,6 +51,8 @@ public class ConvertTests
         (IMediaImage image, string path, byte[] data, byte[] tag) = Source();
         (ImageConvertViewModel vm, ImageConvert window) = Open(image, path);
         string destination = Path.Combine(Path.GetDirectoryName(path)!, "output.img");
+        // A tag file of an earlier image under the destination's name.
+        File.WriteAllBytes(RawImage.TagPath(destination, MediaTagType.CdToc), [0, 2, 1, 1]);
 
         Assert.False(vm.CreatorVisible || vm.CommentsVisible || vm.MediaTitleVisible);
         vm.SelectedPlugin  = vm.PluginsList.Single(p => p.Name == "Raw Disk Image");
@@ -62,6 +64,7 @@ public class ConvertTests
         Assert.Equal(10, vm.Progress2Value);
         Assert.Equal(data, File.ReadAllBytes(destination));
         Assert.Equal(tag, File.ReadAllBytes(RawImage.TagPath(destination, MediaTagType.SdCid)));
+        Assert.Equal([MediaTagType.SdCid], ImageTests.Open(destination).Info.ReadableMediaTags);
         Assert.Empty(window.OwnedWindows);
     }
 

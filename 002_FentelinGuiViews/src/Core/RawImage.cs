@@ -192,6 +192,9 @@ public sealed class RawImage : IWritableImage
             _path   = path;
             _stream = new FileStream(path, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
 
+            // The tag files of the image this one replaces aren't its tags.
+            foreach(MediaTagType tag in Enum.GetValues<MediaTagType>()) File.Delete(TagPath(path, tag));
+
             Info = new MediaImageInfo
             {
                 MediaType  = mediaType,
@@ -204,6 +207,7 @@ public sealed class RawImage : IWritableImage
         }
         catch(Exception e) when(e is IOException or UnauthorizedAccessException)
         {
+            _stream?.Dispose();
             ErrorMessage = e.Message;
 
             return false;
