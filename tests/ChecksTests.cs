@@ -215,7 +215,7 @@ public class ChecksTests
 
         // The UI thread held until the file is written: the work's last status post and the end of Start queue together.
         Task run = vm.StartCommand.ExecuteAsync(null);
-        SpinWait.SpinUntil(() => File.Exists(vm.DestinationText));
+        SpinWait.SpinUntil(() => File.Exists(vm.DestinationText), 10000);
         Thread.Sleep(200);
         await run;
         Dispatcher.UIThread.RunJobs();
