@@ -59,12 +59,13 @@ public sealed partial class MainWindowViewModel
             IReadOnlyFilesystem? reader = PluginRegistry.ReadOnlyFilesystems.FirstOrDefault(r => r.Id == filesystem.Id);
 
             // A volume that can't be read is left out of the tree. DiscUtils throws NullReferenceException for a Rock
-            // Ridge directory whose sector is blank.
+            // Ridge directory whose sector is blank, and ArgumentOutOfRangeException for a directory holding a Rock Ridge
+            // name with a ';' before its first '.' and none after it.
             try
             {
                 if(reader?.Mount(image, partition) == true) node.Children.Add(DirectoryNode(reader, "", "Root directory"));
             }
-            catch(Exception e) when(e is IOException or NullReferenceException)
+            catch(Exception e) when(e is IOException or NullReferenceException or ArgumentOutOfRangeException)
             {
                 continue;
             }
