@@ -113,6 +113,12 @@ public class ImageTests
         var    main = new MainWindowViewModel(new MainWindow());
 
         Assert.Equal($"No image format identifies {path}.", main.OpenImage(path));
+
+        // An image another program holds open, as Convert holds its output, is refused with the reason.
+        string busy = WriteImage("busy.iso", 1, 2048);
+        using(new FileStream(busy, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            Assert.Contains(busy, main.OpenImage(busy));
+
         Assert.Empty(main.TreeRoot);
     }
 

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Threading.Tasks;
@@ -66,7 +67,16 @@ public sealed partial class MainWindowViewModel : ObservableObject
         filter.Open(path);
         IMediaImage? image = PluginRegistry.IdentifyImage(filter);
 
-        if(image is null || !image.Open(filter)) return $"No image format identifies {path}.";
+        try
+        {
+            if(image is null || !image.Open(filter)) return $"No image format identifies {path}.";
+        }
+
+        // The file can't be read: no permission, or another program holds it.
+        catch(Exception e) when(e is IOException or UnauthorizedAccessException)
+        {
+            return e.Message;
+        }
 
         Statistics.AddFilter(filter.Name);
         Statistics.AddMediaFormat(image.Name);
