@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using DiscUtils;
 using DiscUtils.Partitions;
 
@@ -17,7 +18,7 @@ public sealed class MasterBootRecord : IPartitionScheme
     {
         using var stream = new ImageStream(image, 0, image.Info.Sectors);
 
-        if(stream.Length < 512 || !BiosPartitionTable.IsValid(stream)) return null;
+        if(stream.Length < 512 || !IsValid(stream)) return null;
 
         var  table      = new BiosPartitionTable(stream, Geometry.FromCapacity(stream.Length));
         long sectorSize = ImageStream.UserSectorSize(image);
@@ -35,5 +36,33 @@ public sealed class MasterBootRecord : IPartitionScheme
         }
 
         return partitions;
+    }
+
+    /// <summary>
+    /// <see cref="BiosPartitionTable.IsValid" />'s test (the signature, no entry past the end, no two entries overlapping)
+    /// but with unused (type 0) entries left out of the overlap: an <c>isohybrid -u</c> image, as most install discs
+    /// are, has one over the whole image with its EFI partition inside.
+    /// </summary>
+    static bool IsValid(Stream stream)
+    {
+        var sector = new byte[512];
+        stream.Position = 0;
+        stream.ReadExactly(sector);
+        var used = new List<(long Start, long End)>();
+
+        for(int entry = 446; entry < 510; entry += 16)
+        {
+            long start = BitConverter.ToUInt32(sector, entry + 8), length = BitConverter.ToUInt32(sector, entry + 12);
+
+            if(length != 0xFFFFFFFF && (start + length) * 512 > stream.Length) return false;
+
+            if(sector[entry + 4] == 0 || length == 0) continue;
+
+            if(used.Exists(p => start < p.End && p.Start < start + length)) return false;
+
+            used.Add((start, start + length));
+        }
+
+        return sector[510] == 0x55 && sector[511] == 0xAA;
     }
 }
