@@ -94,7 +94,7 @@ public sealed class Iso9660 : IReadOnlyFilesystem
             bool                directory = (info.Attributes & FileAttributes.Directory) != 0;
             UnixFileSystemInfo? owner     = unix ? reader.GetUnixFileInfo(info.FullName) : null;
 
-            return new FileEntry(info.Name, info.FullName.TrimEnd('\\'), directory,
+            return new FileEntry(unix ? RockRidgeName(info.Name) : info.Name, info.FullName.TrimEnd('\\'), directory,
                                  directory ? 0 : reader.GetFileLength(info.FullName))
             {
                 LastWriteTime  = info.LastWriteTimeUtc,
@@ -123,6 +123,22 @@ public sealed class Iso9660 : IReadOnlyFilesystem
         reader.Dispose();
 
         return new CDReader(new ImageStream(image, partition.Start, partition.Length), true, true);
+    }
+
+    /// <summary>
+    /// A Rock Ridge name as its bytes were written, in UTF-8 as the system writing it uses: DiscUtils reads each byte as
+    /// a Latin-1 character. A name whose bytes aren't UTF-8 stays as read.
+    /// </summary>
+    static string RockRidgeName(string name)
+    {
+        try
+        {
+            return new UTF8Encoding(false, true).GetString(Encoding.Latin1.GetBytes(name));
+        }
+        catch(DecoderFallbackException)
+        {
+            return name;
+        }
     }
 
     static bool IsPrimary(byte[] descriptor) => descriptor[0] == 1;
