@@ -113,10 +113,13 @@ public sealed class Iso9660 : IReadOnlyFilesystem
         (_reader ?? throw new InvalidOperationException("The volume is not mounted.")).OpenFile(path, FileMode.Open,
             FileAccess.Read);
 
-    /// <summary>A reader taking the names from Rock Ridge where the volume has it, else from Joliet, else plain.</summary>
+    /// <summary>
+    /// A reader taking the names from Rock Ridge where the volume has it, else from Joliet, else plain. A Rock Ridge name
+    /// has no version to hide: hiding it would cut the name at a ';'.
+    /// </summary>
     static CDReader Open(IMediaImage image, Partition partition)
     {
-        var reader = new CDReader(new ImageStream(image, partition.Start, partition.Length), false, true);
+        var reader = new CDReader(new ImageStream(image, partition.Start, partition.Length), false, false);
 
         if(reader.ActiveVariant == Iso9660Variant.RockRidge) return reader;
 
