@@ -24,7 +24,7 @@ public sealed partial class SubdirectoryViewModel : ObservableObject
         _filesystem = filesystem;
         _panel      = panel;
         _view       = view;
-        Entries     = filesystem.ReadDirectory(path);
+        Entries     = Locked(() => filesystem.ReadDirectory(path));
     }
 
     public List<FileEntry> Entries { get; }
@@ -72,12 +72,25 @@ public sealed partial class SubdirectoryViewModel : ObservableObject
 
         return Task.Run(() =>
         {
+            var buffer = new byte[81920];
+
             foreach(FileEntry entry in files)
             {
-                using Stream     source = _filesystem.OpenFile(entry.Path);
+                using Stream     source = Locked(() => _filesystem.OpenFile(entry.Path));
                 using FileStream target = File.Create(Path.Combine(folder, Path.GetFileName(entry.Name)));
-                source.CopyTo(target);
+                int              read;
+
+                while((read = Locked(() => source.Read(buffer))) > 0) target.Write(buffer, 0, read);
             }
         });
+    }
+
+    /// <summary>
+    /// Reads through the volume's reader, one read at a time: it keeps one position for all its files and directories,
+    /// and extractions off the UI thread share it with the listings of the directories shown meanwhile.
+    /// </summary>
+    T Locked<T>(Func<T> read)
+    {
+        lock(_filesystem) return read();
     }
 }
