@@ -98,12 +98,24 @@ public class ImageTests
         Assert.Equal(tracks, image.Tracks?.Count ?? 0);
     }
 
-    [Fact]
-    public void Large_2048_byte_images_are_DVDs_and_BDs()
+    [Theory]
+    [InlineData(MediaTagType.DvdPfi, MediaType.DVDROM)]
+    [InlineData(MediaTagType.DvdRamDds, MediaType.DVDROM)]
+    [InlineData(MediaTagType.XboxSecuritySector, MediaType.DVDROM)]
+    [InlineData(MediaTagType.BdDiscInformation, MediaType.BDROM)]
+    [InlineData(MediaTagType.CdToc, MediaType.CDROM)]
+    public void Large_2048_byte_images_and_discs_with_DVD_or_BD_tags_are_DVDs_and_BDs(MediaTagType tag, MediaType type)
     {
         Assert.Equal(MediaType.DVDROM, RawImage.MediaTypeOf(2048, 4_000_000_000));
         Assert.Equal(MediaType.DVDROMDualLayer, RawImage.MediaTypeOf(2048, 8_000_000_000));
         Assert.Equal(MediaType.BDROM, RawImage.MediaTypeOf(2048, 25_000_000_000));
+
+        // A recordable or a short pressed disc holds less than a CD: its tags tell what it is.
+        string path = WriteImage("disc.iso", 3, 2048);
+        File.WriteAllBytes(RawImage.TagPath(path, tag), new byte[2052]);
+        File.WriteAllBytes(RawImage.TagPath(path, MediaTagType.ScsiInquiry), new byte[36]);
+
+        Assert.Equal(type, Open(path).Info.MediaType);
     }
 
     [AvaloniaFact]

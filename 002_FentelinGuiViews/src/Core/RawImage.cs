@@ -53,10 +53,19 @@ public sealed class RawImage : IWritableImage
         return length % 512 == 0 ? 512u : 0;
     }
 
-    /// <summary>The media type for a sector size and an image size.</summary>
-    public static MediaType MediaTypeOf(uint sectorSize, ulong size) => sectorSize switch
+    /// <summary>
+    /// The media type for a sector size, an image size and the image's tags: a disc with Blu-ray tags is a BD, and one
+    /// with DVD or Xbox tags a DVD, however little data it holds.
+    /// </summary>
+    public static MediaType MediaTypeOf(uint sectorSize, ulong size, IEnumerable<MediaTagType>? tags = null) => sectorSize switch
     {
         RawCdSectorSize => MediaType.CDROM,
+        2048 when tags?.Any(t => t is >= MediaTagType.BdDiscInformation and <= MediaTagType.BdPac) == true =>
+            MediaType.BDROM,
+        2048 when size <= 900UL * 1024 * 1024 &&
+                  tags?.Any(t => t is >= MediaTagType.DvdPfi and <= MediaTagType.DvdRDlRemapAnchorPoint or
+                                      >= MediaTagType.XboxSecuritySector and <= MediaTagType.XboxPfi) == true =>
+            MediaType.DVDROM,
         2048 when size <= 900UL * 1024 * 1024 => MediaType.CDROM,
         2048 when size <= 4_700_372_992UL => MediaType.DVDROM,
         2048 when size <= 8_547_991_552UL => MediaType.DVDROMDualLayer,
@@ -76,18 +85,19 @@ public sealed class RawImage : IWritableImage
         _path   = filter.Path;
         _stream = filter.GetDataStream();
         bool optical = sectorSize != 512;
+        List<MediaTagType> tags = Enum.GetValues<MediaTagType>().Where(t => File.Exists(TagPath(_path, t))).ToList();
 
         Info = new MediaImageInfo
         {
             ImageSize            = (ulong)file.Length,
             SectorSize           = sectorSize,
             Sectors              = (ulong)file.Length / sectorSize,
-            MediaType            = MediaTypeOf(sectorSize, (ulong)file.Length),
+            MediaType            = MediaTypeOf(sectorSize, (ulong)file.Length, tags),
             XmlMediaType         = optical ? XmlMediaType.OpticalDisc : XmlMediaType.BlockMedia,
             HasSessions          = optical,
             CreationTime         = file.CreationTimeUtc,
             LastModificationTime = file.LastWriteTimeUtc,
-            ReadableMediaTags    = Enum.GetValues<MediaTagType>().Where(t => File.Exists(TagPath(_path, t))).ToList()
+            ReadableMediaTags    = tags
         };
 
         if(!optical) return true;
