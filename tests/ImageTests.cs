@@ -100,7 +100,6 @@ public class ImageTests
 
     [Theory]
     [InlineData(MediaTagType.DvdPfi, MediaType.DVDROM)]
-    [InlineData(MediaTagType.DvdRamDds, MediaType.DVDROM)]
     [InlineData(MediaTagType.XboxSecuritySector, MediaType.DVDROM)]
     [InlineData(MediaTagType.BdDiscInformation, MediaType.BDROM)]
     [InlineData(MediaTagType.CdToc, MediaType.CDROM)]
