@@ -135,6 +135,8 @@ public class BdSdTests
         extendedCsd[213] = 0x00;
         extendedCsd[214] = 0xA4;
         extendedCsd[215] = 0x01;
+        extendedCsd[500] = 3;
+        extendedCsd[501] = 5;
         extendedCsd[503] = 0x01;
 
         IMediaImage mmc = OpenImage(new Dictionary<MediaTagType, byte[]>
@@ -153,6 +155,7 @@ public class BdSdTests
         Assert.Contains("Extended CSD revision 1.8", vm.ExtendedCsdText);
         Assert.Contains("Device has 27525120 blocks", vm.ExtendedCsdText);
         Assert.Contains("Device implements HPI using CMD13", vm.ExtendedCsdText);
+        Assert.Contains("maximum of 3 packed reads and 5 packed writes", vm.ExtendedCsdText);
         Assert.Null(vm.CsdText);
         Assert.Null(vm.ScrText);
     }

@@ -35,8 +35,8 @@ public static class ExtendedCSD
         if((response[502] & 0x01) != 0) sb.AppendLine(Localization.Device_supports_background_operations);
 
         if(response[501] != 0 || response[500] != 0)
-            sb.AppendFormat(Localization.Device_supports_a_maximum_of_0_packed_reads_and_1_packed_writes, response[501],
-                            response[500]).AppendLine();
+            sb.AppendFormat(Localization.Device_supports_a_maximum_of_0_packed_reads_and_1_packed_writes, response[500],
+                            response[501]).AppendLine();
 
         if((response[499] & 0x01) != 0)
         {
