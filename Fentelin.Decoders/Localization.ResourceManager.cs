@@ -1,7 +1,4 @@
 namespace Fentelin.Decoders {
-    using System;
-    
-    
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
