@@ -55,15 +55,15 @@ public static class PFI
         return sb.ToString();
     }
 
-    /// <summary>Decodes the 17 bytes every disc category shares, starting at <paramref name="o" />.</summary>
-    internal static StringBuilder Decode(byte[] data, int o)
+    /// <summary>Decodes the 17 bytes every disc category shares, starting at <paramref name="offset" />.</summary>
+    internal static StringBuilder Decode(byte[] data, int offset)
     {
         var  sb       = new StringBuilder();
-        int  category = data[o] >> 4;
-        int  version  = data[o] & 0x0F;
-        int  size     = data[o + 1] >> 4;
-        int  layers   = (data[o + 2] >> 5 & 0x03) + 1;
-        bool otp      = (data[o + 2] & 0x10) != 0;
+        int  category = data[offset] >> 4;
+        int  version  = data[offset] & 0x0F;
+        int  size     = data[offset + 1] >> 4;
+        int  layers   = (data[offset + 2] >> 5 & 0x03) + 1;
+        bool otp      = (data[offset + 2] & 0x10) != 0;
 
         string sizeText = category == 8
                               ? Localization._60mm
@@ -123,7 +123,7 @@ public static class PFI
 
         if(conformance != null) sb.AppendLine(conformance);
 
-        sb.AppendLine((data[o + 1] & 0x0F) switch
+        sb.AppendLine((data[offset + 1] & 0x0F) switch
         {
             0   => Localization.Disc_maximum_transfer_rate_is_2_52_Mbit_sec,
             1   => Localization.Disc_maximum_transfer_rate_is_5_04_Mbit_sec,
@@ -132,7 +132,7 @@ public static class PFI
             4   => Localization.Disc_maximum_transfer_rate_is_30_24_Mbit_sec,
             0xF => Localization.Disc_maximum_transfer_rate_is_unspecified,
             _   => string.Format(Localization.Disc_maximum_transfer_rate_is_specified_by_unknown_key_0,
-                                 data[o + 1] & 0x0F)
+                                 data[offset + 1] & 0x0F)
         });
 
         sb.AppendLine(string.Format(Localization.Disc_has_0_layers, layers));
@@ -141,11 +141,11 @@ public static class PFI
             sb.AppendLine(otp ? Localization.Layers_are_in_opposite_track_path
                               : Localization.Layers_are_in_parallel_track_path);
 
-        if((data[o + 2] & 0x01) != 0) sb.AppendLine(Localization.Layer_contains_embossed_data);
-        if((data[o + 2] & 0x02) != 0) sb.AppendLine(Localization.Disc_is_R_recordable);
-        if((data[o + 2] & 0x04) != 0) sb.AppendLine(Localization.Disc_is_RW_rewritable);
+        if((data[offset + 2] & 0x01) != 0) sb.AppendLine(Localization.Layer_contains_embossed_data);
+        if((data[offset + 2] & 0x02) != 0) sb.AppendLine(Localization.Disc_is_R_recordable);
+        if((data[offset + 2] & 0x04) != 0) sb.AppendLine(Localization.Disc_is_RW_rewritable);
 
-        sb.AppendLine((data[o + 3] >> 4) switch
+        sb.AppendLine((data[offset + 3] >> 4) switch
         {
             0 => Localization.Pitch_size_is_0_267_μm_bit,
             1 => Localization.Pitch_size_is_0_147_μm_bit,
@@ -154,26 +154,26 @@ public static class PFI
             5 => Localization.Pitch_size_is_0_153_μm_bit,
             6 => Localization.Pitch_size_is_between_0_130_μm_bit_and_0_140_μm_bit,
             8 => Localization.Pitch_size_is_0_353_μm_bit,
-            _ => string.Format(Localization.Unknown_pitch_size_key_0, data[o + 3] >> 4)
+            _ => string.Format(Localization.Unknown_pitch_size_key_0, data[offset + 3] >> 4)
         });
 
-        sb.AppendLine((data[o + 3] & 0x0F) switch
+        sb.AppendLine((data[offset + 3] & 0x0F) switch
         {
             0 => Localization.Track_size_is_0_74_μm,
             1 => Localization.Track_size_is_0_80_μm,
             2 => Localization.Track_size_is_0_615_μm,
             3 => Localization.Track_size_is_0_40_μm,
             4 => Localization.Track_size_is_0_34_μm,
-            _ => string.Format(Localization.Unknown_track_size_key__0_, data[o + 3] & 0x0F)
+            _ => string.Format(Localization.Unknown_track_size_key__0_, data[offset + 3] & 0x0F)
         });
 
-        sb.AppendLine(string.Format(Localization.Data_area_starts_at_PSN_0, $"{Psn(data, o + 4):X}h"));
-        sb.AppendLine(string.Format(Localization.Data_area_ends_at_PSN_0, $"{Psn(data, o + 8):X}h"));
+        sb.AppendLine(string.Format(Localization.Data_area_starts_at_PSN_0, $"{Psn(data, offset + 4):X}h"));
+        sb.AppendLine(string.Format(Localization.Data_area_ends_at_PSN_0, $"{Psn(data, offset + 8):X}h"));
 
         if(layers > 1 && otp)
-            sb.AppendLine(string.Format(Localization.Layer_zero_ends_at_PSN_0, $"{Psn(data, o + 12):X}h"));
+            sb.AppendLine(string.Format(Localization.Layer_zero_ends_at_PSN_0, $"{Psn(data, offset + 12):X}h"));
 
-        if((data[o + 16] & 0x80) != 0) sb.AppendLine(Localization.Disc_has_a_Burst_Cutting_Area);
+        if((data[offset + 16] & 0x80) != 0) sb.AppendLine(Localization.Disc_has_a_Burst_Cutting_Area);
 
         return sb;
     }
