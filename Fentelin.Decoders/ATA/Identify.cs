@@ -136,26 +136,26 @@ public static class Identify
     {
         if(response is not { Length: 512 }) return null;
 
-        var w  = new ushort[256];
-        var sb = new StringBuilder();
+        var words = new ushort[256];
+        var sb    = new StringBuilder();
 
-        for(int i = 0; i < 256; i++) w[i] = BitConverter.ToUInt16(response, i * 2);
+        for(int i = 0; i < 256; i++) words[i] = BitConverter.ToUInt16(response, i * 2);
 
         // 848Ah is a CompactFlash card, an ATA device.
-        bool atapi = (w[0] & 0xC000) == 0x8000 && w[0] != 0x848A;
+        bool atapi = (words[0] & 0xC000) == 0x8000 && words[0] != 0x848A;
 
         sb.AppendLine(string.Format(Model_0, AtaString(response, 27, 20)));
         sb.AppendLine(string.Format(Serial_number_0, AtaString(response, 10, 10)));
         sb.AppendLine(string.Format(Firmware_revision_0, AtaString(response, 23, 4)));
 
-        if(!atapi && (w[49] & 0x0200) != 0) sb.AppendLine(_28_bit_LBA_is_supported);
+        if(!atapi && (words[49] & 0x0200) != 0) sb.AppendLine(_28_bit_LBA_is_supported);
 
-        if(atapi && w[125] != 0) sb.AppendLine(string.Format(_0_bytes_count_limit_for_ATAPI, w[125]));
+        if(atapi && words[125] != 0) sb.AppendLine(string.Format(_0_bytes_count_limit_for_ATAPI, words[125]));
 
-        if(w[107] != 0)
-            sb.AppendLine(string.Format(_0_microseconds_of_interseek_delay_for_ISO_7779_acoustic_testing, w[107]));
+        if(words[107] != 0)
+            sb.AppendLine(string.Format(_0_microseconds_of_interseek_delay_for_ISO_7779_acoustic_testing, words[107]));
 
-        switch(w[168] & 0x0F)
+        switch(words[168] & 0x0F)
         {
             case 0: break;
             case 1: sb.AppendLine(Device_nominal_size_is_5_25); break;
@@ -164,21 +164,21 @@ public static class Identify
             case 4: sb.AppendLine(Device_nominal_size_is_1_8); break;
             case 5: sb.AppendLine(Device_nominal_size_is_smaller_than_1_8); break;
             default:
-                sb.AppendLine(string.Format(Device_nominal_size_field_value_0_is_unknown, w[168] & 0x0F));
+                sb.AppendLine(string.Format(Device_nominal_size_field_value_0_is_unknown, words[168] & 0x0F));
 
                 break;
         }
 
         // Word 160: CompactFlash power, valid when bit 15 is set.
-        if((w[160] & 0x8000) != 0)
+        if((words[160] & 0x8000) != 0)
         {
             sb.AppendLine(CompactFlash_device_supports_power_mode_1);
 
-            if((w[160] & 0x2000) != 0) sb.AppendLine(CompactFlash_power_mode_1_required_for_one_or_more_commands);
+            if((words[160] & 0x2000) != 0) sb.AppendLine(CompactFlash_power_mode_1_required_for_one_or_more_commands);
 
-            if((w[160] & 0x1000) != 0) sb.AppendLine(CompactFlash_power_mode_1_is_disabled);
+            if((words[160] & 0x1000) != 0) sb.AppendLine(CompactFlash_power_mode_1_is_disabled);
 
-            sb.AppendLine(string.Format(CompactFlash_device_uses_a_maximum_of_0_mA, w[160] & 0x0FFF));
+            sb.AppendLine(string.Format(CompactFlash_device_uses_a_maximum_of_0_mA, words[160] & 0x0FFF));
         }
 
         sb.AppendLine();
@@ -189,53 +189,53 @@ public static class Identify
         {
             int validity = flag.Word == 82 ? 83 : flag.Word;
 
-            if(validity is 83 or 84 or 119 && (w[validity] & 0xC000) != 0x4000) continue;
+            if(validity is 83 or 84 or 119 && (words[validity] & 0xC000) != 0x4000) continue;
 
-            Append(sb, w, flag);
+            Append(sb, words, flag);
         }
 
-        if((w[83] & 0xC000) == 0x4000)
+        if((words[83] & 0xC000) == 0x4000)
         {
-            if((w[83] & 0x0008) != 0)
-                sb.AppendLine((w[86] & 0x0008) != 0
+            if((words[83] & 0x0008) != 0)
+                sb.AppendLine((words[86] & 0x0008) != 0
                                   ? string.Format(Advanced_Power_Management_is_supported_and_enabled_with_value_0,
-                                                  w[91] & 0xFF)
+                                                  words[91] & 0xFF)
                                   : Advanced_Power_Management_is_supported);
 
-            if((w[83] & 0x0200) != 0)
-                sb.AppendLine((w[86] & 0x0200) != 0
+            if((words[83] & 0x0200) != 0)
+                sb.AppendLine((words[86] & 0x0200) != 0
                                   ? string.Format(Automatic_Acoustic_Management_is_supported_and_enabled_with_value_0_vendor_recommends_1,
-                                                  w[94] & 0xFF, w[94] >> 8)
+                                                  words[94] & 0xFF, words[94] >> 8)
                                   : Automatic_Acoustic_Management_is_supported);
         }
 
-        if((w[119] & 0xC002) == 0x4002)
+        if((words[119] & 0xC002) == 0x4002)
         {
-            sb.AppendLine(string.Format(_0_sectors_for_Write_Read_Verify_mode_three, w[210] | w[211] << 16));
-            sb.AppendLine(string.Format(_0_sectors_for_Write_Read_Verify_mode_two, w[212] | w[213] << 16));
-            sb.AppendLine(string.Format(Current_Write_Read_Verify_mode_0, w[220] & 0xFF));
+            sb.AppendLine(string.Format(_0_sectors_for_Write_Read_Verify_mode_three, words[210] | words[211] << 16));
+            sb.AppendLine(string.Format(_0_sectors_for_Write_Read_Verify_mode_two, words[212] | words[213] << 16));
+            sb.AppendLine(string.Format(Current_Write_Read_Verify_mode_0, words[220] & 0xFF));
         }
 
-        if((w[59] & 0x1000) != 0)
-            sb.AppendLine((w[59] & 0x0800) != 0
+        if((words[59] & 0x1000) != 0)
+            sb.AppendLine((words[59] & 0x0800) != 0
                               ? Sanitize_commands_are_specified_by_ACS_3_or_higher
                               : Sanitize_commands_are_specified_by_ACS_2);
 
-        if((w[69] & 0x0003) != 0) sb.AppendLine(Device_is_zoned);
+        if((words[69] & 0x0003) != 0) sb.AppendLine(Device_is_zoned);
 
         // Serial ATA words are absent (0 or FFFFh) on parallel devices.
-        if(w[76] != 0 && w[76] != 0xFFFF)
+        if(words[76] != 0 && words[76] != 0xFFFF)
             foreach(Flag flag in SerialAta(atapi))
-                Append(sb, w, flag);
+                Append(sb, words, flag);
 
         return sb.ToString();
     }
 
-    static void Append(StringBuilder sb, ushort[] w, Flag flag)
+    static void Append(StringBuilder sb, ushort[] words, Flag flag)
     {
-        if((w[flag.Word] & 1 << flag.Bit) == 0) return;
+        if((words[flag.Word] & 1 << flag.Bit) == 0) return;
 
-        bool enabled = flag.EnabledWord >= 0 && (w[flag.EnabledWord] & 1 << flag.Bit) != 0;
+        bool enabled = flag.EnabledWord >= 0 && (words[flag.EnabledWord] & 1 << flag.Bit) != 0;
 
         sb.AppendLine(enabled ? flag.Enabled : flag.Supported);
     }
