@@ -64,13 +64,11 @@ public sealed partial class ImageInfoViewModel
 
     readonly IMediaImage _image;
     readonly string      _imagePath;
-    readonly Window      _view;
 
     public ImageInfoViewModel(string imagePath, IFilter filter, IMediaImage image, Window view)
     {
         _imagePath = imagePath;
         _image     = image;
-        _view      = view;
         Statistics.AddCommand("image-info");
 
         MediaImageInfo info = image.Info;
