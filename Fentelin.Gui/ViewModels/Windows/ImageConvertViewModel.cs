@@ -34,7 +34,7 @@ public sealed partial class ImageConvertViewModel : ObservableObject
     IWritableImage? _selectedPlugin;
 
     [ObservableProperty]
-    [NotifyPropertyChangedFor(nameof(FormatReadOnly), nameof(DestinationEnabled), nameof(OptionsVisible),
+    [NotifyPropertyChangedFor(nameof(FormatEnabled), nameof(DestinationEnabled), nameof(OptionsVisible),
                               nameof(StartVisible), nameof(CloseVisible), nameof(StopVisible))]
     bool _running;
 
@@ -107,7 +107,7 @@ public sealed partial class ImageConvertViewModel : ObservableObject
     /// <summary>The writable formats, shown by name.</summary>
     public IWritableImage[] PluginsList { get; } = PluginRegistry.WritableImages;
 
-    public bool FormatReadOnly     => !Running;
+    public bool FormatEnabled      => !Running;
     public bool DestinationVisible => true;
     public bool DestinationEnabled => SelectedPlugin != null && !Running;
     public bool OptionsVisible     => !Running;

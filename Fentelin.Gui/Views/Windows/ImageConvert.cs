@@ -29,7 +29,7 @@ namespace Fentelin.Gui.Views.Windows
             var pluginsComboBox = new ComboBox();
             Bind(pluginsComboBox, ItemsControl.ItemsSourceProperty, "PluginsList");
             Bind(pluginsComboBox, SelectingItemsControl.SelectedItemProperty, "SelectedPlugin");
-            Bind(pluginsComboBox, InputElement.IsEnabledProperty, "FormatReadOnly");
+            Bind(pluginsComboBox, InputElement.IsEnabledProperty, "FormatEnabled");
             // Both template parameters are discarded, so every item gets a control built the same
             // way from serviceProvider. The cast throws at runtime if BuildRoot returns anything
             // that is not a Control.
