@@ -1,4 +1,3 @@
-using Fentelin.Gui.ViewModels.Dialogs;
 using Avalonia.Controls;
 
 namespace Fentelin.Gui.Views.Dialogs;

@@ -1,7 +1,5 @@
 using Avalonia.Controls;
-using Avalonia.Data;
 using Avalonia.Markup.Xaml;
-using Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindings;
 
 namespace Fentelin.Gui.Views.Panels;
 

@@ -1,6 +1,5 @@
 namespace Fentelin.Gui.Views.Windows;
 
-using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Data;
 using System;

@@ -4,8 +4,6 @@ using Avalonia.Markup.Xaml;
 
 namespace Fentelin.Gui.Views.Windows;
 
-#pragma warning disable IDE1006
-
 public sealed class MediaScan : Window
 {
     public MediaScan() => InitializeComponent();
