@@ -25,7 +25,7 @@ namespace Fentelin.Gui.Views.Windows
         /// </summary>
         public ImageConvert()
         {
-            PopulateWindow(null!, this);
+            PopulateWindow(this);
             object? content = Content;
             Content = null;
             Content = new ScrollViewer { Content = content };

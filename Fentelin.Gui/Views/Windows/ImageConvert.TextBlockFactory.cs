@@ -2,13 +2,12 @@ namespace Fentelin.Gui.Views.Windows;
 
 using Avalonia.Controls;
 using Avalonia.Data;
-using System;
 
 public sealed partial class ImageConvert : Window
 {
     class TextBlockFactory
     {
-        public static object BuildRoot(IServiceProvider serviceProvider)
+        public static TextBlock BuildRoot()
         {
             var textBlock = new TextBlock();
             // Path is resolved on each item's DataContext at runtime, unchecked at compile time.

@@ -17,7 +17,7 @@ namespace Fentelin.Gui.Views.Windows
         /// the inherited DataContext, so renaming a view-model property breaks only the display,
         /// not the build.
         /// </summary>
-        private static void PopulateWindow(IServiceProvider serviceProvider, ImageConvert window)
+        private static void PopulateWindow(ImageConvert window)
         {
             // Loaded from an embedded Avalonia resource. Opening throws if the asset is not in the
             // assembly.
@@ -31,10 +31,9 @@ namespace Fentelin.Gui.Views.Windows
             Bind(pluginsComboBox, SelectingItemsControl.SelectedItemProperty, "SelectedPlugin");
             Bind(pluginsComboBox, InputElement.IsEnabledProperty, "FormatEnabled");
             // Both template parameters are discarded, so every item gets a control built the same
-            // way from serviceProvider. The cast throws at runtime if BuildRoot returns anything
-            // that is not a Control.
+            // way.
             pluginsComboBox.ItemTemplate =
-                new FuncDataTemplate<object>((_, _) => (Control)TextBlockFactory.BuildRoot(serviceProvider));
+                new FuncDataTemplate<object>((_, _) => TextBlockFactory.BuildRoot());
 
             var destinationButton = ActionButton("DestinationCommand", "DestinationVisible", "ChooseLabel");
             Bind(destinationButton, InputElement.IsEnabledProperty, "DestinationEnabled");
@@ -44,9 +43,9 @@ namespace Fentelin.Gui.Views.Windows
             // Sectors to convert at once
             var sectorsUpDown = new NumericUpDown
             {
-                Increment = decimal.Parse("1", System.Globalization.CultureInfo.InvariantCulture),
-                Minimum   = decimal.Parse("1", System.Globalization.CultureInfo.InvariantCulture),
-                Maximum   = decimal.Parse("16384", System.Globalization.CultureInfo.InvariantCulture)
+                Increment = 1m,
+                Minimum   = 1m,
+                Maximum   = 16384m
             };
 
             // Minimum and Maximum are already set when the binding attaches, so the bound value is
@@ -240,7 +239,7 @@ namespace Fentelin.Gui.Views.Windows
         /// A null visiblePath leaves visibility unbound, so the button is always shown and only its
         /// command can disable it.
         /// </summary>
-        private static Button ActionButton(string commandPath, string visiblePath, string labelPath)
+        private static Button ActionButton(string commandPath, string? visiblePath, string labelPath)
         {
             var button = new Button();
             Bind(button, Button.CommandProperty, commandPath);
@@ -266,18 +265,16 @@ namespace Fentelin.Gui.Views.Windows
         private static StackPanel SequenceRow(string labelPath, string valuePath, string commandPath,
                                               string visiblePath)
         {
-            // The literals are parsed with the invariant culture so they read the same under every
-            // locale.
             var upDown = new NumericUpDown
             {
-                Increment = decimal.Parse("1", System.Globalization.CultureInfo.InvariantCulture)
+                Increment = 1m
             };
 
             Bind(upDown, NumericUpDown.ValueProperty, valuePath);
             // Only a lower bound of 0 is set here, after the binding, and the upper bound keeps
             // the control's default. This differs from the sectors box, which sets both bounds
             // before binding.
-            upDown.Minimum = decimal.Parse("0", System.Globalization.CultureInfo.InvariantCulture);
+            upDown.Minimum = 0m;
 
             return Stack(Orientation.Horizontal,
                          BoundText(labelPath),
