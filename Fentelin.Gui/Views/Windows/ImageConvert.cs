@@ -7,11 +7,25 @@ using Avalonia.Data;
 using Avalonia.Input;
 using Avalonia.Layout;
 using Avalonia.Platform;
+using Fentelin.Gui.ViewModels.Windows;
 
 namespace Fentelin.Gui.Views.Windows
 {
     public sealed partial class ImageConvert : Window
     {
+        /// <summary>
+        /// Builds the window in code, in a scroll viewer so that Start and Close stay within reach; its
+        /// DataContext comes from the opener. Closing stops the conversion.
+        /// </summary>
+        public ImageConvert()
+        {
+            PopulateWindow(this);
+            object? content = Content;
+            Content = null;
+            Content = new ScrollViewer { Content = content };
+            Closing += (_, _) => (DataContext as ImageConvertViewModel)?.Stop();
+        }
+
         /// <summary>
         /// Builds the whole window in code. Every binding below is a string path resolved against
         /// the inherited DataContext, so renaming a view-model property breaks only the display,
