@@ -38,7 +38,11 @@ public sealed class ScanStatisticsTests
     }
 
     static ulong Counted(MediaScanViewModel vm) =>
-        new[] { vm.A, vm.B, vm.C, vm.D, vm.E, vm.F }.Select(line => ulong.Parse(line!.Split(' ')[0])).Aggregate((a, b) => a + b);
+        new[]
+        {
+            vm.SectorsUnder3Ms, vm.SectorsUnder10Ms, vm.SectorsUnder50Ms, vm.SectorsUnder150Ms, vm.SectorsUnder500Ms,
+            vm.SectorsOver500Ms
+        }.Select(line => ulong.Parse(line!.Split(' ')[0])).Aggregate((a, b) => a + b);
 
     static StatisticsViewModel Dialog()
     {

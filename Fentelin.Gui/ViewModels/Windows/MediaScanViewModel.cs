@@ -23,14 +23,14 @@ public sealed partial class MediaScanViewModel : ObservableObject
 
     CancellationTokenSource? _cancel;
 
-    [ObservableProperty] string?  _a;
+    [ObservableProperty] string?  _sectorsUnder3Ms;
     [ObservableProperty] string?  _avgSpeed;
-    [ObservableProperty] string?  _b;
-    [ObservableProperty] string?  _c;
+    [ObservableProperty] string?  _sectorsUnder10Ms;
+    [ObservableProperty] string?  _sectorsUnder50Ms;
     [ObservableProperty] bool     _closeVisible = true;
-    [ObservableProperty] string?  _d;
-    [ObservableProperty] string?  _e;
-    [ObservableProperty] string?  _f;
+    [ObservableProperty] string?  _sectorsUnder150Ms;
+    [ObservableProperty] string?  _sectorsUnder500Ms;
+    [ObservableProperty] string?  _sectorsOver500Ms;
     [ObservableProperty] string?  _maxSpeed;
     [ObservableProperty] string?  _minSpeed;
     [ObservableProperty] bool     _progress1Visible;
@@ -176,12 +176,12 @@ public sealed partial class MediaScanViewModel : ObservableObject
 
     void ShowTally(Tally tally)
     {
-        A = string.Format(Localization.Core._0_sectors_took_less_than_3_ms, tally.Buckets[0]);
-        B = string.Format(Localization.Core._0_sectors_took_less_than_10_ms_but_more_than_3_ms, tally.Buckets[1]);
-        C = string.Format(Localization.Core._0_sectors_took_less_than_50_ms_but_more_than_10_ms, tally.Buckets[2]);
-        D = string.Format(Localization.Core._0_sectors_took_less_than_150_ms_but_more_than_50_ms, tally.Buckets[3]);
-        E = string.Format(Localization.Core._0_sectors_took_less_than_500_ms_but_more_than_150_ms, tally.Buckets[4]);
-        F = string.Format(Localization.Core._0_sectors_took_more_than_500_ms, tally.Buckets[5]);
+        SectorsUnder3Ms = string.Format(Localization.Core._0_sectors_took_less_than_3_ms, tally.Buckets[0]);
+        SectorsUnder10Ms = string.Format(Localization.Core._0_sectors_took_less_than_10_ms_but_more_than_3_ms, tally.Buckets[1]);
+        SectorsUnder50Ms = string.Format(Localization.Core._0_sectors_took_less_than_50_ms_but_more_than_10_ms, tally.Buckets[2]);
+        SectorsUnder150Ms = string.Format(Localization.Core._0_sectors_took_less_than_150_ms_but_more_than_50_ms, tally.Buckets[3]);
+        SectorsUnder500Ms = string.Format(Localization.Core._0_sectors_took_less_than_500_ms_but_more_than_150_ms, tally.Buckets[4]);
+        SectorsOver500Ms = string.Format(Localization.Core._0_sectors_took_more_than_500_ms, tally.Buckets[5]);
 
         UnreadableSectors = tally.Unreadable > 0 ? string.Format(Localization.Core._0_sectors_could_not_be_read, tally.Unreadable)
                                 : null;
